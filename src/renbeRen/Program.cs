@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace renbeRen
+{
+    static class Program
+    {
+        /// <summary>
+        /// Folder of the program, ending with a directory separator.
+        /// </summary>
+        public static string startupPath = AppDomain.CurrentDomain.BaseDirectory;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormMain());
+        }
+    }
+}
