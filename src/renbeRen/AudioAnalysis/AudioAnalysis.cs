@@ -401,7 +401,7 @@ namespace renbeRen.AudioAnalysis
 
                 if (chan == AudioChannel.LeftCh)
                 {
-                    if (audioParam.spectrumScale == SpectrumScale.Scale_Linear)
+                    if (audioParam.spectrumScale == SpectrumScale.Log)
                     {
                         pGroup.pointList = _display._spectrumLeftChPoint;
                     }
@@ -413,7 +413,7 @@ namespace renbeRen.AudioAnalysis
                 }
                 else
                 {
-                    if (audioParam.spectrumScale == SpectrumScale.Scale_Linear)
+                    if (audioParam.spectrumScale == SpectrumScale.Log)
                     {
                         pGroup.pointList = _display._spectrumRightChPoint;
                     }

@@ -3,6 +3,19 @@ using System.Linq;
 
 namespace renbeRen.AudioAnalysis
 {
+    public enum SamplingAccuracy
+    {
+        SamplingAccuracy_16Bit = 0,
+        SamplingAccuracy_24Bit
+    };
+
+    public enum FFTSize
+    {
+        FFTSize32K,
+        FFTSize16K,
+        FFTSize8K
+    };
+
     public class AudioParams
     {
         public AudioParams()
@@ -16,19 +29,6 @@ namespace renbeRen.AudioAnalysis
             Fs48K,
             Fs96K,
             FsOther
-        };
-
-        public enum SamplingAccuracy
-        {
-            SamplingAccuracy_16Bit = 0,
-            SamplingAccuracy_24Bit
-        };
-
-        public enum FFTSize
-        {
-            FFTSize32K,
-            FFTSize16K,
-            FFTSize8K
         };
 
         public const int AUDIO_CHANNELS = 2;
@@ -362,7 +362,7 @@ namespace renbeRen.AudioAnalysis
             }
             set
             {
-                _spectrumScale = SpectrumScale.Log;
+                _spectrumScale = value;
             }
         }
 

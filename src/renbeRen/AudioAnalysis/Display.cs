@@ -174,7 +174,7 @@ namespace renbeRen.AudioAnalysis
         {
              if (spectrumLock.WaitOne(0))
              {
-                if (_rtaMode == RTAMode.SPECTRUM)
+                if (_rtaMode == RTAMode.Spectrum)
                 {
                     octave.UpdateScale(AudioAnalysis.audioParam.spectrumScale); //看看倍频程是否发生了变化
                     GenRTASpectrumMapData();
@@ -197,7 +197,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (rta_is_open && _sp_input_data_is_valid)
             {
-                if (octave._scale == OctaveScale.None)
+                if (octave._scale == SpectrumScale.Log)
                 {
                     InitKeyFreqPoint();
                     GenKeySpectrumPoints();
@@ -214,7 +214,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (refTrace._isShowSpectrum)
             {
-                if (octave._scale == OctaveScale.None )
+                if (octave._scale == SpectrumScale.Log )
                 {
                     InitRefTraceKeyFreqPoint(refTrace.spGroups);
                     GenRefTraceKeySpectrumPoints();
@@ -287,7 +287,7 @@ namespace renbeRen.AudioAnalysis
         {
             paramIsChanged = true;
 
-            if (_rtaMode == RTAMode.SPECTRUM)
+            if (_rtaMode == RTAMode.Spectrum)
             {
                 if (refTrace._isShowSpectrum)
                     for (int i = 0; i < refTrace.spGroups.Length; i++)
@@ -801,7 +801,7 @@ namespace renbeRen.AudioAnalysis
         {
             RTA rta = sender as RTA;
 
-            if (this._rtaMode == RTAMode.SPECTRUM)
+            if (this._rtaMode == RTAMode.Spectrum)
             {
                 InputDoubleChAmpData(rta.signalAmp);
                 _sp_input_data_is_valid = true;
@@ -862,7 +862,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (rta_is_open)
             {
-                if (_rtaMode == RTAMode.SPECTRUM)
+                if (_rtaMode == RTAMode.Spectrum)
                 {
                     DrawRTASpectrum(g);
                 }
@@ -875,7 +875,7 @@ namespace renbeRen.AudioAnalysis
 
         private void DrawRefTraceData(Graphics g)
         {
-            if (_rtaMode == RTAMode.SPECTRUM)
+            if (_rtaMode == RTAMode.Spectrum)
             {
                 DrawRefTraceSpectrum(g);
             }
@@ -889,7 +889,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (this.octave == null) return;
 
-            if (this.octave._scale == OctaveScale.None)
+            if (this.octave._scale == SpectrumScale.Log)
             {
                 DrawSpectrumMap(g);
             }
@@ -927,7 +927,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (this.octave == null) return;
 
-            if (this.octave._scale == OctaveScale.None)
+            if (this.octave._scale == SpectrumScale.Log)
             {
                 DrawSpectrumTraceMap(g);
             }
@@ -1080,7 +1080,7 @@ namespace renbeRen.AudioAnalysis
         public void DrawSpectrumCursorData(Graphics g, Rectangle top)
         {
             if (this.octave == null) return;
-            if (this.octave._scale == OctaveScale.None)
+            if (this.octave._scale == SpectrumScale.Log)
                 DrawSpectrumMapCursorData(g, top);
             else
                 DrawSpectrumOctaveCursorData(g, top);
@@ -1204,7 +1204,7 @@ namespace renbeRen.AudioAnalysis
         {
             if (currCross._isShow)
             {
-                if (_rtaMode == RTAMode.SPECTRUM)
+                if (_rtaMode == RTAMode.Spectrum)
                 {
                     DrawSpectrumCursorData(g, top);
                 }

@@ -360,7 +360,7 @@ namespace renbeRen.AudioAnalysis
                 {
                     for (int i = 0; i < refTrace.spGroups.Length; i++)
                     {
-                        ReferenceSpectrumGroup spGroup = refTrace.spGroups[i];
+                        SpectrumGroupTrace spGroup = refTrace.spGroups[i];
                         if (spGroup.isShow && spGroup.CurrTraceIsValid)
                             spGroup.isNeedtoUpdate = true;
                     }
@@ -458,13 +458,13 @@ namespace renbeRen.AudioAnalysis
                 return false;
             int sampleFreq = AudioAnalysis.sampleFreqDict[cmbSamplingRate.Text];
             WindowFunction winFunc = (WindowFunction)cmbWindowFunction.SelectedIndex;
-            SamplingAccuracy sampleAccuracy = rdo16Bit.Checked ? SamplingAccuracy.s16Bit : SamplingAccuracy.s24Bit;
+            SamplingAccuracy sampleAccuracy = rdo16Bit.Checked ? SamplingAccuracy.SamplingAccuracy_16Bit : SamplingAccuracy.SamplingAccuracy_24Bit;
             int sampleSize = cmbSampleSize.SelectedIndex;
 
             AudioAnalysis.audioParam.inputDeviceDescription = captureDevice.description;
             AudioAnalysis.audioParam.samplingFreq = sampleFreq;
             AudioAnalysis.audioParam.windowFunction = winFunc;
-            AudioAnalysis.audioParam.samplingAccuracy = sampleAccuracy == SamplingAccuracy.s16Bit ? (short)16 : (short)24;
+            AudioAnalysis.audioParam.samplingAccuracy = sampleAccuracy == SamplingAccuracy.SamplingAccuracy_16Bit ? (short)16 : (short)24;
             AudioAnalysis.audioParam.size_index = sampleSize;
 
             if (audioAnalysis._audioOutput.isPlaying &&

@@ -2,9 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using renbeRen.solvaTor.Controls;
-using renbeRen.renleTec;
+using renleTec;
 using renbeRen.solvaTor;
-using renbeRen.AudioAnalysis.WaveformPlot;
 
 namespace renbeRen.AudioAnalysis {
     public class FormSelectChannel : Form {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using FFTW;
 
-using renbeRen.AudioAnalysis.WaveformPlot;
-using renbeRen.lmController.AudioAnalyzer;
 
 namespace renbeRen.AudioAnalysis
 {

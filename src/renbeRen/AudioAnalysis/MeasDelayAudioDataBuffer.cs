@@ -82,8 +82,8 @@ namespace renbeRen.AudioAnalysis
                 #region recv data
                 if (_recvDataLength + length < _audioLengthToCalcDelay)//整个录音区间内接收的音频数据不完整
                 {
-                    Utility.CopyData2ArrayEnd(leftCh, _audioDataBuffer[(int)AudioChannel.Left]);
-                    Utility.CopyData2ArrayEnd(rightCh, _audioDataBuffer[(int)AudioChannel.Right]);
+                    Utility.CopyData2ArrayEnd(leftCh, _audioDataBuffer[(int)AudioChannel.LeftCh]);
+                    Utility.CopyData2ArrayEnd(rightCh, _audioDataBuffer[(int)AudioChannel.RightCh]);
                     _recvDataLength += length;
                     return false;//无法计算延时
                 }
@@ -96,13 +96,13 @@ namespace renbeRen.AudioAnalysis
                         float[] tempRight = new float[lessLength];
                         System.Array.Copy(leftCh, tempLeft, lessLength);
                         System.Array.Copy(rightCh, tempRight, lessLength);
-                        Utility.CopyData2ArrayEnd(tempLeft, _audioDataBuffer[(int)AudioChannel.Left]);
-                        Utility.CopyData2ArrayEnd(tempRight, _audioDataBuffer[(int)AudioChannel.Right]);
+                        Utility.CopyData2ArrayEnd(tempLeft, _audioDataBuffer[(int)AudioChannel.LeftCh]);
+                        Utility.CopyData2ArrayEnd(tempRight, _audioDataBuffer[(int)AudioChannel.RightCh]);
                     }
                     else
                     {
-                        Utility.CopyData2ArrayEnd(leftCh, _audioDataBuffer[(int)AudioChannel.Left]);
-                        Utility.CopyData2ArrayEnd(rightCh, _audioDataBuffer[(int)AudioChannel.Right]);
+                        Utility.CopyData2ArrayEnd(leftCh, _audioDataBuffer[(int)AudioChannel.LeftCh]);
+                        Utility.CopyData2ArrayEnd(rightCh, _audioDataBuffer[(int)AudioChannel.RightCh]);
                     }
                     _recvDataLength = this._audioLengthToCalcDelay;
                     _isRecvData = false;
@@ -113,8 +113,8 @@ namespace renbeRen.AudioAnalysis
             else
             {
                 #region recv data
-                Array.Copy(leftCh, _audioDataBuffer[(int)AudioChannel.Left], _audioLengthToCalcDelay);
-                Array.Copy(rightCh, _audioDataBuffer[(int)AudioChannel.Right], _audioLengthToCalcDelay);
+                Array.Copy(leftCh, _audioDataBuffer[(int)AudioChannel.LeftCh], _audioLengthToCalcDelay);
+                Array.Copy(rightCh, _audioDataBuffer[(int)AudioChannel.RightCh], _audioLengthToCalcDelay);
                 _isRecvData = false;
                 return true;//可以进行延时计算
                 #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using Microsoft.DirectX.DirectSound;
 
-using renbeRen.Signal;
 using FFTWSharp;
 
 namespace renbeRen.AudioAnalysis

@@ -91,7 +91,7 @@ namespace renbeRen.AudioAnalysis
             if (this.isValid)
             {
                 string str = base.ToString();
-                str = str + this.NewLine + this.resource._strDict["Channel"] + (this.chan == AudioChannel.Left ? this.resource._strDict["LeftCh"] : this.resource._strDict["RightCh"]);
+                str = str + this.NewLine + this.resource._strDict["Channel"] + (this.chan == AudioChannel.LeftCh ? this.resource._strDict["LeftCh"] : this.resource._strDict["RightCh"]);
                 str = str + this.NewLine + this.resource._strDict["Comment"] + comment;
                 return str;
             }
