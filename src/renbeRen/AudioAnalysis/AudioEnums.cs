@@ -1,6 +1,15 @@
 namespace renbeRen.AudioAnalysis
 {
     /// <summary>
+    /// What the analyser shows: the spectrum of the two channels, or the transfer function between them.
+    /// </summary>
+    public enum RTAMode
+    {
+        Spectrum = 0,
+        Transfer = 1
+    }
+
+    /// <summary>
     /// 频谱刻度：Log为FFT谱线，其余为倍频程
     /// </summary>
     public enum SpectrumScale
