@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using lmEQ;
 using norviNo;
 using renbeRen.solvaTor;
+using renleTec;
 using Xunit;
 
 namespace renbeRen.Tests
@@ -13,6 +14,11 @@ namespace renbeRen.Tests
         private static object Call(lmEQPanel panel, string method, params object[] args)
         {
             return typeof(lmEQPanel).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, args);
+        }
+
+        private static float[] SumCurve(lmEQPanel panel)
+        {
+            return (float[])typeof(lmEQPanel).GetField("sumCurve", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
         }
 
         private static void Drag(lmEQPanel panel, int x, int y, int dx, int dy)
@@ -31,10 +37,26 @@ namespace renbeRen.Tests
 
             panel.BindingEQs(new[] { eq }, false);
 
-            var sum = (float[])typeof(lmEQPanel).GetField("sumCurve", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            float[] sum = SumCurve(panel);
             Assert.Equal(6, sum[2 * 120], 2);
             Assert.Equal(0, sum[0], 1);
             Assert.Equal(0, sum[sum.Length - 1], 1);
+        }
+
+        [Fact]
+        public void AnOutputsHighPassFilterCutsBelowItsFrequency()
+        {
+            var panel = new lmEQPanel();
+            var output = new lmOutput(lmModules.MainOutputIndex);
+            output.hpfFreq = 100;
+            output.hpfType = lmFMode.Butterworth24dB;
+
+            panel.BindingOutputModule(output);
+
+            float[] sum = SumCurve(panel);
+            Assert.Equal(-3, sum[2 * 100], 1);
+            Assert.True(sum[2 * 40] < -40);
+            Assert.Equal(0, sum[2 * 170], 1);
         }
 
         [Fact]
@@ -68,6 +90,25 @@ namespace renbeRen.Tests
             Assert.Same(eq, got.EQ);
             Assert.Equal(EQValueType.Freq, got.Valuetype);
             Assert.False(firstCalled);
+        }
+
+        [Fact]
+        public void DraggingAFilterPointMovesItAndRaisesTheFilterEvent()
+        {
+            var panel = new lmEQPanel { Width = 800, Height = 300 };
+            var output = new lmOutput(lmModules.MainOutputIndex);
+            output.hpfFreq = 100;
+            output.hpfType = lmFMode.Butterworth24dB;
+            panel.BindingOutputModule(output);
+            FilterChangedEventArgs got = null;
+            panel.RegisterFilterChangeEventHandler((s, e) => got = (FilterChangedEventArgs)e);
+            int x = (int)Math.Round(panel.CalcXFreq2Panel(lmEQData.GetInstance().freqs[100]));
+            int y = (int)Math.Round((float)Call(panel, "CalcYGain2Panel", -3f));
+
+            Drag(panel, x, y, -100, 30);
+
+            Assert.Equal(lmFPointType.Highpass, got._fPoint.fType);
+            Assert.True(got._fPoint.EQ.freqIndex < 100);
         }
     }
 }

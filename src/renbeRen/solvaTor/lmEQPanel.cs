@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using lmEQ;
 using norviNo;
@@ -92,6 +93,61 @@ namespace renbeRen.solvaTor
         public void RegisterFilterChangeEventHandler(EventHandler handler)
         {
             FilterChangeHandler = handler;
+        }
+
+        public void BindingMusicModule(lmMusicModule m)
+        {
+            BindingEQs(m.EQs, m.isPass);
+            _isAuto = m.isAuto;
+            Filter hpf = AddFilter(lmFPointType.Highpass, 0, lmMusicModule.MUSIC_HPFFreqs.Length);
+            readFilters = delegate { hpf.point = m.FilterPoints[0]; };
+            UpdateFilterPoint();
+        }
+
+        public void BindingMICModule(lmMICModule m)
+        {
+            BindingEQs(m.EQs, m.isPass);
+            Filter hpf = AddFilter(lmFPointType.Highpass, 0, lmMICModule.MIC_HPFFreqs.Length);
+            readFilters = delegate { hpf.point.EQ.freqIndex = m.hpf; };
+            UpdateFilterPoint();
+        }
+
+        /// <summary>
+        /// The echo's EQ and filters; the reverb has neither, so nothing of it is drawn.
+        /// </summary>
+        public void BindingEffectModule(lmEchoEffect e, lmReverbEffect r)
+        {
+            BindingEQs(e.EQs, e.isPass);
+            Filter hpf = AddFilter(lmFPointType.Highpass, 0, lmEchoEffect.EFFECT_HPFFreqs.Length);
+            Filter lpf = AddFilter(lmFPointType.Lowpass, e.lpfIndexOffset, lmEchoEffect.EFFECT_LPFFreqs.Length);
+            readFilters = delegate
+            {
+                hpf.point.EQ.freqIndex = e.echoHPF;
+                lpf.point.EQ.freqIndex = (short)(e.echoLPF + e.lpfIndexOffset);
+            };
+            UpdateFilterPoint();
+        }
+
+        public void BindingOutputModule(lmOutputBase o)
+        {
+            BindingEQs(o.EQs, o.isPass);
+            Filter hpf = AddFilter(lmFPointType.Highpass, 0, lmOutputBase.OUTPUT_HPFFreqs.Length);
+            Filter lpf = AddFilter(lmFPointType.Lowpass, o.lpfIndexOffset, lmOutputBase.OUTPUT_LPFFreqs.Length);
+            readFilters = delegate
+            {
+                hpf.point.EQ.freqIndex = o.hpfFreq;
+                hpf.mode = o.hpfType;
+                hpf.Q = double.Parse(lmOutputBase.OUTPUT_FQs[o.hpfQ], CultureInfo.InvariantCulture);
+                lpf.point.EQ.freqIndex = (short)(o.lpfFreq + o.lpfIndexOffset);
+                lpf.mode = o.lpfType;
+                lpf.Q = double.Parse(lmOutputBase.OUTPUT_FQs[o.lpfQ], CultureInfo.InvariantCulture);
+            };
+            UpdateFilterPoint();
+        }
+
+        public void BindingAUXModule(lmAUX a)
+        {
+            BindingOutputModule(a);
         }
 
         private Filter AddFilter(lmFPointType fType, int minIndex, int count)
