@@ -859,7 +859,7 @@ namespace renbeRen
             }
         }
 
-        private void ChangeLanguage(string language)
+        public void ChangeLanguage(string language)
         {
             string errorMessage = "";
             if (lmMultiLanguage.SetDefaultLanguage(language, out errorMessage))
@@ -870,7 +870,7 @@ namespace renbeRen
                 foreach (Form form in Application.OpenForms)
                 {
                     //重新加载语言文件
-                    if (!lmMultiLanguage.LoadLanguage(this, out errorMessage))
+                    if (!lmMultiLanguage.LoadLanguage(form, out errorMessage))
                     {
                         MessageBox.Show(errorMessage + Environment.NewLine+ evteRia.GetInstance()._strDict["LoadLanguageFailed"],//加载语言文件失败
                                         evteRia.GetInstance()._strDict["LoadLanguage"],
