@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using renleTec;
 using norviNo;
 using lmComm;
+using renbeRen.solvaTor;
 
 namespace renbeRen
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using renbeRen.solvaTor.Controls;
-using renbeRen.renleTec;
+using renleTec;
 using renbeRen.solvaTor;
 using renbeRen.AudioAnalysis.WaveformPlot;
 

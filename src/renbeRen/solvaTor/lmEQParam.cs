@@ -173,6 +173,7 @@ namespace renbeRen.solvaTor
             NudGain.GotFocus += handler;
             NudFreq.GotFocus += handler;
             NudQValue.GotFocus += handler;
+            NudSValue.GotFocus += handler;
             SliderGain.GotFocus += handler;
             labelIndex.GotFocus += handler;
         }
@@ -181,6 +182,7 @@ namespace renbeRen.solvaTor
             NudGain.GotFocus -= handler;
             NudFreq.GotFocus -= handler;
             NudQValue.GotFocus -= handler;
+            NudSValue.GotFocus -= handler;
             SliderGain.GotFocus -= handler;
             labelIndex.GotFocus -= handler;
         }
@@ -190,6 +192,7 @@ namespace renbeRen.solvaTor
             NudGain.LostFocus += handler;
             NudFreq.LostFocus += handler;
             NudQValue.LostFocus += handler;
+            NudSValue.LostFocus += handler;
             SliderGain.LostFocus += handler;
             labelIndex.LostFocus += handler;
         }
@@ -198,6 +201,7 @@ namespace renbeRen.solvaTor
             NudGain.LostFocus -= handler;
             NudFreq.LostFocus -= handler;
             NudQValue.LostFocus -= handler;
+            NudSValue.LostFocus -= handler;
             SliderGain.LostFocus -= handler;
             labelIndex.LostFocus -= handler;
         }
@@ -424,11 +428,9 @@ namespace renbeRen.solvaTor
             {
                 if (NudFreq.currIndex > 0 && ValueChanged != null)
                 {
+                    // The step raises lmValueChaned, so EQValueChanged updates EQ and raises
+                    // ValueChanged once.
                     NudFreq.currIndex--;
-                    // This path updates EQ.freqIndex directly instead of through EQValueChanged,
-                    // and raises ValueChanged itself.
-                    EQ.freqIndex = NudFreq.currIndex;
-                    ValueChanged(this, new EQChangedEventArgs(EQ));
                 }
                 return true;
             }
@@ -437,8 +439,6 @@ namespace renbeRen.solvaTor
                 if (NudFreq.currIndex < lmEQBaseData.maxFreqIndex && ValueChanged != null)
                 {
                     NudFreq.currIndex++;
-                    EQ.freqIndex = NudFreq.currIndex;
-                    ValueChanged(this, new EQChangedEventArgs(EQ));
                 }
                 return true;
             }

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using renbeRen.lmEQ;
-using renbeRen.norviNo;
-using renbeRen.renleTec;
-using renbeRen.lmComm;
+using lmEQ;
+using norviNo;
+using renleTec;
+using lmComm;
 
 namespace renbeRen.solvaTor
 {
