@@ -78,15 +78,19 @@ namespace renbeRen
         {
             udbFBE.SelectedIndexChanged += new EventHandler<EventArgs>(MICValueChanged);
             lmSliderFreq.RegisterValueChanged(new EventHandler(MICValueChanged));
+            lmSliderTL1.RegisterEventHandler(new EventHandler(MICValueChanged));
+            lmSliderAT1.RegisterEventHandler(new EventHandler(MICValueChanged));
+            lmSliderRT1.RegisterEventHandler(new EventHandler(MICValueChanged));
+            lmSliderRatio1.RegisterEventHandler(new EventHandler(MICValueChanged));
         }
         void RemoveMICChangedHandler()
         {
             udbFBE.SelectedIndexChanged -= new EventHandler<EventArgs>(MICValueChanged);
             lmSliderFreq.RemoveValueChanged(new EventHandler(MICValueChanged));
-            lmSliderTL1.RegisterEventHandler(new EventHandler(MICValueChanged));
-            lmSliderAT1.RegisterEventHandler(new EventHandler(MICValueChanged));
-            lmSliderRT1.RegisterEventHandler(new EventHandler(MICValueChanged));
-            lmSliderRatio1.RegisterEventHandler(new EventHandler(MICValueChanged));
+            lmSliderTL1.RemoveEventHandler(new EventHandler(MICValueChanged));
+            lmSliderAT1.RemoveEventHandler(new EventHandler(MICValueChanged));
+            lmSliderRT1.RemoveEventHandler(new EventHandler(MICValueChanged));
+            lmSliderRatio1.RemoveEventHandler(new EventHandler(MICValueChanged));
         }
         void comboBox_MouseWheel(object sender, MouseEventArgs e)
         {
