@@ -10,7 +10,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 频谱刻度：Log为FFT谱线，其余为倍频程
+    /// Scale of the spectrum: Log plots the FFT lines, the others octave bands.
     /// </summary>
     public enum SpectrumScale
     {
@@ -23,7 +23,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 频谱显示的声道
+    /// Channels the spectrum shows.
     /// </summary>
     public enum SpectrumMap
     {
@@ -33,7 +33,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 传递函数显示幅频/相频响应
+    /// What the transfer function shows: magnitude and/or phase response.
     /// </summary>
     public enum FreqRespMap
     {
@@ -54,7 +54,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 输入信号：普通信号或扫频信号（扫频用矩形窗）
+    /// The measured signal: a normal one, or the generator's sweep (analysed with a rectangular window).
     /// </summary>
     public enum Signal
     {
@@ -63,7 +63,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 信号发生器输出的信号
+    /// What the signal generator plays.
     /// </summary>
     public enum SignalType
     {
@@ -72,7 +72,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 左声道为测量信号，右声道为参考信号
+    /// Left is the measurement, right the reference; the value is the interleave offset and array index.
     /// </summary>
     public enum AudioChannel
     {
@@ -90,7 +90,7 @@ namespace renbeRen.AudioAnalysis
     }
 
     /// <summary>
-    /// 延时测量各段数据的重叠，值为FFT长度的四分之几
+    /// Overlap of the delay measurement's windows, in quarters of the FFT size.
     /// </summary>
     public enum MeasDelayOverlap
     {

@@ -240,6 +240,7 @@ namespace renbeRen.AudioAnalysis
             this.chkBoxRefTrace.Name = "chkBoxRefTrace";
             this.chkBoxRefTrace.Size = new System.Drawing.Size(78, 32);
             this.chkBoxRefTrace.TabIndex = 14;
+            this.chkBoxRefTrace.Text = "Trace";
             this.chkBoxRefTrace.textAlign = TextAlign.Middle;
             this.chkBoxRefTrace.uncheckedBack = renbeRen.Properties.Resources.ref_trace_off;
             // 
@@ -269,6 +270,7 @@ namespace renbeRen.AudioAnalysis
             this.chkBoxPause.Name = "chkBoxPause";
             this.chkBoxPause.Size = new System.Drawing.Size(48, 48);
             this.chkBoxPause.TabIndex = 23;
+            this.chkBoxPause.Text = "Pause";
             this.chkBoxPause.textAlign = TextAlign.Middle;
             this.chkBoxPause.uncheckedBack = renbeRen.Properties.Resources.pause_normal;
             // 
@@ -285,6 +287,7 @@ namespace renbeRen.AudioAnalysis
             this.chkRTASwitch.Name = "chkRTASwitch";
             this.chkRTASwitch.Size = new System.Drawing.Size(48, 48);
             this.chkRTASwitch.TabIndex = 23;
+            this.chkRTASwitch.Text = "RTA";
             this.chkRTASwitch.textAlign = TextAlign.Middle;
             this.chkRTASwitch.uncheckedBack = renbeRen.Properties.Resources.power_on;
             // 
@@ -376,6 +379,7 @@ namespace renbeRen.AudioAnalysis
             this.chkOutputSignal.Name = "chkOutputSignal";
             this.chkOutputSignal.Size = new System.Drawing.Size(88, 40);
             this.chkOutputSignal.TabIndex = 14;
+            this.chkOutputSignal.Text = "Output";
             this.chkOutputSignal.textAlign = TextAlign.Middle;
             this.chkOutputSignal.uncheckedBack = renbeRen.Properties.Resources.off;
             this.chkOutputSignal.CheckedChanged += new System.EventHandler<System.EventArgs>(this.chkOutputSignal_CheckedChanged);
@@ -886,6 +890,7 @@ namespace renbeRen.AudioAnalysis
             this.btnRefreshOutputDevice.Name = "btnRefreshOutputDevice";
             this.btnRefreshOutputDevice.Size = new System.Drawing.Size(24, 24);
             this.btnRefreshOutputDevice.TabIndex = 8;
+            this.btnRefreshOutputDevice.Text = "↻";
             this.btnRefreshOutputDevice.textAlign = TextAlign.Middle;
             this.btnRefreshOutputDevice.uncheckedBack = renbeRen.Properties.Resources.refresh;
             this.btnRefreshOutputDevice.Click += new System.EventHandler(this.btnRefreshDevice_Click);
@@ -903,6 +908,7 @@ namespace renbeRen.AudioAnalysis
             this.btnRefreshInputDevice.Name = "btnRefreshInputDevice";
             this.btnRefreshInputDevice.Size = new System.Drawing.Size(24, 24);
             this.btnRefreshInputDevice.TabIndex = 8;
+            this.btnRefreshInputDevice.Text = "↻";
             this.btnRefreshInputDevice.textAlign = TextAlign.Middle;
             this.btnRefreshInputDevice.uncheckedBack = renbeRen.Properties.Resources.refresh;
             this.btnRefreshInputDevice.Click += new System.EventHandler(this.btnRefreshDevice_Click);

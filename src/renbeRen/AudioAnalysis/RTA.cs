@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using Microsoft.DirectX.DirectSound;
 
-using FFTWSharp;
-
 namespace renbeRen.AudioAnalysis
 {
     public class RTA : ThreadBase

@@ -143,7 +143,7 @@ namespace renbeRen.solvaTor
                 DrawYAxis(g, -TRANSFER_MAX_GAIN, TRANSFER_MAX_GAIN, 10, "dB", false);
                 DrawYAxis(g, -MAX_ANGLE, MAX_ANGLE, 90, "°", true);
             }
-            // here the analyser's traces join: AudioAnalysis.AudioAnalysis.GetInstance().DrawRTAMap(g);
+            AudioAnalysis.AudioAnalysis.GetInstance().DrawRTAMap(g);
         }
 
         /// <summary>
