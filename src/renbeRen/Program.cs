@@ -15,6 +15,7 @@ namespace renbeRen
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            solvaTor.lmMultiLanguage.LoadDict();
             Application.Run(new FormMain());
         }
     }
