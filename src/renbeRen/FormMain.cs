@@ -296,18 +296,24 @@ namespace renbeRen
         }
 
         /// <summary>
-        /// Fills every page, the volume sliders and the bars from the modules.
+        /// Fills every page, the volume sliders and the bars from the modules; a page not built yet
+        /// fills itself when it loads.
         /// </summary>
         private void RefreshPages(bool isInitDeviceModeData)
         {
-            formMusic.InitUIFormData();
-            formMIC.InitUIFormData();
-            formEffect.InitUIFormData();
-            formMainOutput.InitUIFormData();
-            formAUX1.InitUIFormData();
-            formAUX2.InitUIFormData();
-            formSUROutput.InitUIFormData();
-            formSystem.InitUIFormData(isInitDeviceModeData);
+            foreach (Form page in pages)
+            {
+                if (!page.Created)
+                    continue;
+                if (page is lmFormBase)
+                    ((lmFormBase)page).InitUIFormData();
+                else if (page is FormOutput)
+                    ((FormOutput)page).InitUIFormData();
+                else if (page is FormAUX)
+                    ((FormAUX)page).InitUIFormData();
+                else
+                    formSystem.InitUIFormData(isInitDeviceModeData);
+            }
             formMusic.CheckPermissions();
 
             lmSystemModule system = modules.system;
@@ -325,7 +331,11 @@ namespace renbeRen
             volEffect.lmHSlider.ValueChanged += this.volume_ValueChanged;
 
             if (currPage != formSystem)
-                ShowPage(Array.IndexOf(pages, currPage));
+            {
+                eqResetPass.isPass = CurrentModuleIsPass();
+                eqModePanel.workMode = modules.music.workMode;
+                eqModePanel.workSelect = modules.music.workSelect;
+            }
         }
 
         #endregion
