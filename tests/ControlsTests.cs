@@ -14,7 +14,7 @@ namespace renbeRen.Tests
 {
     public class ControlsTests
     {
-        private static T Field<T>(object owner, Type type, string name)
+        internal static T Field<T>(object owner, Type type, string name)
         {
             return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }

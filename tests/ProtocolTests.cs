@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using lmComm;
@@ -35,6 +36,11 @@ namespace renbeRen.Tests
         /// </summary>
         public static bool Run(Action start, lmCommProcess expected)
         {
+            // The service raises ConnectEnd before it marks its job done, and drops a start until then.
+            while ((bool)typeof(lmCommService).GetProperty("threadIsRun", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(svc))
+            {
+                Thread.Sleep(10);
+            }
             ended.Reset();
             start();
             Assert.True(ended.WaitOne(30000));
@@ -59,6 +65,19 @@ namespace renbeRen.Tests
         public StandIn()
         {
             Comm.Disconnect();
+            // A FormMain closed by an earlier test stays subscribed to the service, and its
+            // BeginInvoke would throw on the connect thread: its handlers are dropped.
+            foreach (string name in new[] { "_outputInfo", "_connectEnd", "_offline" })
+            {
+                FieldInfo field = typeof(lmCommService).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                Delegate handlers = (Delegate)field.GetValue(Comm.svc);
+                foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
+                {
+                    if (handler.Target is Form && ((Form)handler.Target).IsDisposed)
+                        handlers = Delegate.Remove(handlers, handler);
+                }
+                field.SetValue(Comm.svc, handlers);
+            }
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -42,7 +42,7 @@ namespace renbeRen
         public void SwitchGroup()
         {
             InitEQs();
-            InitEQParams();
+            base.InitEQParams();
             ActiveEQParam(currEQIndex);
             UpdateEQControlPanel();
             EQPanel.BindingMICModule(micModule);
