@@ -42,6 +42,11 @@ namespace renbeRen
         {
             InitializeComponent();
             this.caption.BindMainForm(this);
+            // Mono widens the EQ bars' buttons by its font as they are built; they get back the Designer's
+            // widths to fit the row and keep the height their text needs.
+            foreach (ContainerControl bar in new ContainerControl[] { eqModePanel, eqResetPass })
+                foreach (Control part in bar.Controls)
+                    part.Scale(new SizeF(6f / bar.AutoScaleDimensions.Width, 1f));
             lmConfig.GetInstance();
 
             EQPanel = new lmEQPanel();
@@ -173,15 +178,17 @@ namespace renbeRen
             eqModePanel.Visible = !isSystem && currPage != formMIC && currPage != formEffect;
             pageHost.Bounds = isSystem ? new Rectangle(0, 59, 1280, 650) : new Rectangle(0, 435, 1280, 275);
             if (!isSystem)
-            {
                 SetPageActive(currPage, true);
+            // a page builds its EQ parts when first shown, so it is bound to the panel and bars after
+            currPage.Show();
+            currPage.BringToFront();
+            if (!isSystem)
+            {
                 BindPage();
                 eqResetPass.isPass = CurrentModuleIsPass();
                 eqModePanel.workMode = modules.music.workMode;
                 eqModePanel.workSelect = modules.music.workSelect;
             }
-            currPage.Show();
-            currPage.BringToFront();
             if (currPage == formMusic)
                 formMusic.CheckPermissions();
         }
@@ -271,11 +278,17 @@ namespace renbeRen
         {
             EQModeOptionEventArgs args = e as EQModeOptionEventArgs;
             modules.music.workMode = args.option == EQModeOption.Manual ? lmWorkMode.Manual : lmWorkMode.Auto;
+            eqModePanel.workMode = modules.music.workMode;      // Sing/Disco only in Manual
+            // a page not built yet reads the mode when it loads
             formMusic.UpdateWorkStatus();
-            formMainOutput.UpdateWorkStatus();
-            formSUROutput.UpdateWorkStatus();
-            formAUX1.UpdateWorkStatus();
-            formAUX2.UpdateWorkStatus();
+            if (formMainOutput.Created)
+                formMainOutput.UpdateWorkStatus();
+            if (formSUROutput.Created)
+                formSUROutput.UpdateWorkStatus();
+            if (formAUX1.Created)
+                formAUX1.UpdateWorkStatus();
+            if (formAUX2.Created)
+                formAUX2.UpdateWorkStatus();
         }
 
         private void MICGroup_CheckedChanged(object sender, EventArgs e)
