@@ -498,8 +498,8 @@ namespace lmComm
             if (!ok)
             {
                 OutputInfo(resource._strDict["CallDeviceModeFailed"]);
-                ConnectEnd(false);
                 threadIsRun = false;
+                ConnectEnd(false);
                 return;
             }
             OutputInfo(resource._strDict["CallDeviceModeSuccess"]);
@@ -507,8 +507,8 @@ namespace lmComm
             //导入非模式内部数据
             isConnected = LoadAllNonDeviceModeData();
 
-            ConnectEnd(isConnected);
             threadIsRun = false;
+            ConnectEnd(isConnected);
         }
         #endregion
 
@@ -531,8 +531,8 @@ namespace lmComm
             //下载数据
             isConnected = WriteAllModuleData();
 
-            ConnectEnd(isConnected);
             threadIsRun = false;
+            ConnectEnd(isConnected);
         }
         #endregion
         private bool WriteAllModuleData()
@@ -577,8 +577,8 @@ namespace lmComm
                 if (!openDevice)
                 {
                     OutputInfo(resource._strDict["ConnectionFailed"]);
-                    ConnectEnd(false);
                     threadIsRun = false;
+                    ConnectEnd(false);
                     return;
                 }
             }
@@ -586,8 +586,8 @@ namespace lmComm
             //读取数据
             isConnected = LoadAllModuleData();
 
-            ConnectEnd(isConnected);
             threadIsRun = false;
+            ConnectEnd(isConnected);
         }
         #endregion
 

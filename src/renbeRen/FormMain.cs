@@ -407,14 +407,24 @@ namespace renbeRen
                 tab.Enabled = enabled;
         }
 
+        /// <summary>
+        /// Runs a report of lmCommService on the UI thread; a closed window takes no more reports
+        /// (the service keeps its handlers).
+        /// </summary>
+        private void OnUIThread(Action action)
+        {
+            if (IsHandleCreated)
+                BeginInvoke(action);
+        }
+
         private void OutputInfo(string info)
         {
-            BeginInvoke(new Action(() => showInfo.AppendInfo(info)));
+            OnUIThread(() => showInfo.AppendInfo(info));
         }
 
         private void ConnectEnd(bool isConnect, lmCommProcess process)
         {
-            BeginInvoke(new Action(() => OnConnectEnd(isConnect, process)));
+            OnUIThread(() => OnConnectEnd(isConnect, process));
         }
 
         private void OnConnectEnd(bool isConnect, lmCommProcess process)
@@ -438,11 +448,11 @@ namespace renbeRen
 
         private void Offline()
         {
-            BeginInvoke(new Action(() =>
+            OnUIThread(() =>
             {
                 UpdateConnectText();
                 MessageBox.Show(resource._strDict["ConnectionInterruption"], resource._strDict["Tip"]);
-            }));
+            });
         }
 
         private void UpdateConnectText()
