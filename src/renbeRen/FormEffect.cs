@@ -851,7 +851,7 @@ namespace renbeRen
             // 
             this.activeEQIndex = 0;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1260, 258);
             this.Controls.Add(this.panelReverb);
             this.Controls.Add(this.panelEcho);

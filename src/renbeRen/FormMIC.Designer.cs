@@ -269,7 +269,7 @@ namespace renbeRen
             // 
             this.activeEQIndex = 0;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1260, 263);
             this.Controls.Add(this.lmPanelWithLabel1);
             this.Controls.Add(this.panelEQs);

@@ -67,7 +67,6 @@ namespace renbeRen
             tabs = new Label[pages.Length];
             for (int i = 0; i < pages.Length; i++)
             {
-                UndoFontScaling(pages[i]);
                 pages[i].TopLevel = false;
                 pages[i].FormBorderStyle = FormBorderStyle.None;
                 pageHost.Controls.Add(pages[i]);
@@ -82,10 +81,6 @@ namespace renbeRen
                 this.Controls.Add(tabs[i]);
             }
 
-            UndoFontScaling(formMainOutput.EQForm);
-            UndoFontScaling(formSUROutput.EQForm);
-            UndoFontScaling(formAUX1.EQForm);
-            UndoFontScaling(formAUX2.EQForm);
 
             formMusic.RegisterUpdateEQPassStateHandler(this.UpdateEQPassState);
             formMIC.RegisterUpdateEQPassStateHandler(this.UpdateEQPassState);
@@ -191,16 +186,6 @@ namespace renbeRen
             }
             if (currPage == formMusic)
                 formMusic.CheckPermissions();
-        }
-
-        /// <summary>
-        /// Mono scales a form by its font as it is built; the pages are laid out for the Designers'
-        /// 6x12 font metrics, so they are brought back to that size to fit the window.
-        /// </summary>
-        private static void UndoFontScaling(Form form)
-        {
-            if (form.AutoScaleMode == AutoScaleMode.Font)
-                form.Scale(new SizeF(6f / form.AutoScaleDimensions.Width, 12f / form.AutoScaleDimensions.Height));
         }
 
         private void SetPageActive(Form page, bool active)

@@ -118,7 +118,7 @@ namespace renbeRen
             // FormOutput
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1269, 271);
             this.Controls.Add(this.lmEQLinkage);
             this.Controls.Add(this.panel1);

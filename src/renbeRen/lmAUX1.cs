@@ -257,7 +257,7 @@ namespace renbeRen
             // FormAUX
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1260, 260);
             this.Controls.Add(this.lmPanelWithLabel1);
             this.Controls.Add(this.chkMute);

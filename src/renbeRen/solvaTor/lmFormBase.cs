@@ -346,7 +346,7 @@ namespace renbeRen.solvaTor
         {
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1080, 263);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "lmFormBase";
