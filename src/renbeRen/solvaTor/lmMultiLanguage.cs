@@ -1,6 +1,7 @@
 /*
  * Puts the interface into the current language (lmConfig's defaultLanguage). The English and
- * Chinese resources hold the language data as XML: <strings> with the evteRia texts by key, and
+ * Chinese resources hold the language data as XML: <modules> with evteRia's module names by index,
+ * <strings> with the evteRia texts by key, and
  * one <form> per form name with the texts of its controls by control name.
  */
 using System;
@@ -29,6 +30,11 @@ namespace renbeRen.solvaTor
             foreach (XmlElement s in doc.DocumentElement.SelectNodes("strings/s"))
             {
                 dict[s.GetAttribute("key")] = s.InnerText;
+            }
+            Dictionary<int, string> modules = evteRia.GetInstance()._moduleDict;
+            foreach (XmlElement m in doc.DocumentElement.SelectNodes("modules/m"))
+            {
+                modules[int.Parse(m.GetAttribute("index"))] = m.InnerText;
             }
         }
 
