@@ -81,7 +81,6 @@ namespace renbeRen
                 this.Controls.Add(tabs[i]);
             }
 
-
             formMusic.RegisterUpdateEQPassStateHandler(this.UpdateEQPassState);
             formMIC.RegisterUpdateEQPassStateHandler(this.UpdateEQPassState);
             formMainOutput.RegisterUpdateEQPassStateHandler(this.UpdateEQPassState);
