@@ -21,12 +21,14 @@ namespace renbeRen.Tests
             band.freqIndex = 100;
             aux.isPass = true;
             modules.system.micStartVolume_ = 40;
+            modules.system._musicInputPort = lmMusicInputPort.Port2;
             lmDataStorage.Save(path);
 
             modules.mic.ratio = 0;
             aux.ResetEQs();
             aux.isPass = false;
             modules.system.micStartVolume_ = 0;
+            modules.system._musicInputPort = lmMusicInputPort.Port1;
             string error;
             Assert.True(lmDataStorage.Load(path, out error));
 
@@ -37,6 +39,7 @@ namespace renbeRen.Tests
             modules.mic.isGroupB = false;
             Assert.Equal(0, modules.mic.ratio);
             Assert.Equal(40, modules.system._micVolume);       // the volumes start at their start values
+            Assert.Equal(lmMusicInputPort.Port2, modules.system._musicInputPort);
             File.Delete(path);
         }
 

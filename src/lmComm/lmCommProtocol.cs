@@ -521,6 +521,36 @@ namespace lmComm
             }
         }
 
+        /// <summary>
+        /// A system value as SetSystemData takes it.
+        /// </summary>
+        public static byte[] GetSystemData(lmSystemParam p)
+        {
+            lmSystemModule s = lmModules.GetInstance().system;
+            switch (p)
+            {
+                case lmSystemParam.musicStartVolume: return ShortBytes(s._musicStartVolume);
+                case lmSystemParam.musicMaxVolume: return ShortBytes(s._musicMaxVolume);
+                case lmSystemParam.micStartVolume: return ShortBytes(s._micStartVolume);
+                case lmSystemParam.micMaxVolume: return ShortBytes(s._micMaxVolume);
+                case lmSystemParam.effectStartVolume: return ShortBytes(s._effectStartVolume);
+                case lmSystemParam.effectMaxVolume: return ShortBytes(s._effectMaxVolume);
+                case lmSystemParam.musicVolume: return ShortBytes(s._musicVolume);
+                case lmSystemParam.micVolume: return ShortBytes(s._micVolume);
+                case lmSystemParam.effectVolume: return ShortBytes(s._effectVolume);
+                case lmSystemParam.musicInputGain: return ShortBytes((short)s._musicInputGain);
+                case lmSystemParam.musicInputPort: return ShortBytes((short)s._musicInputPort);
+                case lmSystemParam.systemAuthorityPassword: return s._systemAuthorityPassword;
+                case lmSystemParam.keyboardLockPassword: return s._keyboardLockPassword;
+                case lmSystemParam.authorityUser: return ShortBytes(lmSystemModule.lmUser2Short(s._user));
+                case lmSystemParam.autoLockKeyboard: return ShortBytes(s._isAutoLockKeyboard ? 1 : 0);
+                case lmSystemParam.enableRomote: return ShortBytes(s._isEnableRemote ? 1 : 0);
+                case lmSystemParam.deviceModeSave: return ShortBytes(s._deviceModeSave);
+                case lmSystemParam.deviceModeCall: return ShortBytes(s._deviceModeCall);
+            }
+            return s._deviceId;
+        }
+
         public static byte[] GetReadDeviceModeName(byte modeIndex)
         {
             return GetFrame(lmCmd.ReadModeName, modeIndex, new byte[0]);

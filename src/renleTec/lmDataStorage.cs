@@ -6,14 +6,15 @@ using lmComm;
 namespace renleTec
 {
     /// <summary>
-    /// Backup files on the PC: every module's data (MIC groups A and B included) and the nine
-    /// system volumes a download writes back, under the device model name:
-    ///   &lt;lmData modle="..."&gt;&lt;module index="0" data="base64"/&gt;...&lt;system musicStartVolume="0" .../&gt;&lt;/lmData&gt;
-    /// A module's data is the bytes of its device frames (lmModuleData.ToBytes).
+    /// Backup files on the PC: every module's data (MIC groups A and B included) and the system
+    /// data, under the device model name:
+    ///   &lt;lmData modle="..."&gt;&lt;module index="0" data="base64"/&gt;...&lt;system musicStartVolume="base64" .../&gt;&lt;/lmData&gt;
+    /// A module's data is the bytes of its device frames (lmModuleData.ToBytes), a system value
+    /// those of its system frames (lmCommProtocol.GetSystemData).
     /// </summary>
     public static class lmDataStorage
     {
-        private const int SystemVolumeCount = 9;        // lmSystemParam musicStartVolume..effectVolume
+        private static readonly Array systemParams = Enum.GetValues(typeof(lmCommProtocol.lmSystemParam));
 
         public static void Save(string path)
         {
@@ -29,13 +30,10 @@ namespace renleTec
                 module.SetAttribute("data", Convert.ToBase64String(modules.GetModuleData(i).ToBytes()));
                 root.AppendChild(module);
             }
-            lmSystemModule s = modules.system;
-            short[] volumes = { s._musicStartVolume, s._musicMaxVolume, s._micStartVolume, s._micMaxVolume, s._effectStartVolume,
-                                s._effectMaxVolume, s._musicVolume, s._micVolume, s._effectVolume };
             XmlElement system = doc.CreateElement("system");
-            for (int i = 0; i < SystemVolumeCount; i++)
+            foreach (lmCommProtocol.lmSystemParam p in systemParams)
             {
-                system.SetAttribute(((lmCommProtocol.lmSystemParam)i).ToString(), volumes[i].ToString());
+                system.SetAttribute(p.ToString(), Convert.ToBase64String(lmCommProtocol.GetSystemData(p)));
             }
             root.AppendChild(system);
             doc.Save(path);
@@ -56,7 +54,7 @@ namespace renleTec
             }
 
             byte[][] moduleData = new byte[modules.nonSystemModules.Length][];
-            short[] volumes = new short[SystemVolumeCount];
+            byte[][] systemData = new byte[systemParams.Length][];
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -77,9 +75,9 @@ namespace renleTec
                     }
                 }
                 XmlElement system = (XmlElement)doc.DocumentElement.SelectSingleNode("system");
-                for (int i = 0; i < SystemVolumeCount; i++)
+                for (int i = 0; i < systemData.Length; i++)
                 {
-                    volumes[i] = short.Parse(system.GetAttribute(((lmCommProtocol.lmSystemParam)i).ToString()));
+                    systemData[i] = Convert.FromBase64String(system.GetAttribute(systemParams.GetValue(i).ToString()));
                 }
             }
             catch (Exception e)
@@ -92,9 +90,9 @@ namespace renleTec
             {
                 modules.GetModuleData(modules.nonSystemModules[i]).FromBytes(moduleData[i]);
             }
-            for (int i = 0; i < SystemVolumeCount; i++)
+            for (int i = 0; i < systemData.Length; i++)
             {
-                lmCommProtocol.SetSystemData((lmCommProtocol.lmSystemParam)i, lmCommProtocol.ShortBytes(volumes[i]));
+                lmCommProtocol.SetSystemData((lmCommProtocol.lmSystemParam)systemParams.GetValue(i), systemData[i]);
             }
             modules.system.ConstraintParamFromFile();
             return true;

@@ -126,7 +126,7 @@ namespace device
                     Console.WriteLine("write {0} DEQ {1} pass = {2}", moduleNames[module], id, value);
                     break;
                 case Cmd.ReadSystem:
-                    answer = SystemData((lmCommProtocol.lmSystemParam)param);
+                    answer = lmCommProtocol.GetSystemData((lmCommProtocol.lmSystemParam)param);
                     Console.WriteLine("read system {0} = {1}", (lmCommProtocol.lmSystemParam)param, norviNo.norviNo.ByteToHexStr(answer));
                     break;
                 case Cmd.WriteSystem:
@@ -161,33 +161,6 @@ namespace device
                 case 8: return id > (int)lmCommProtocol.lmOutputBaseParam.lpfType ? ((lmCommProtocol.lmAUXParam)id).ToString() : ((lmCommProtocol.lmOutputBaseParam)id).ToString();
             }
             return id > (int)lmCommProtocol.lmOutputBaseParam.lpfType ? ((lmCommProtocol.lmOutputParam)id).ToString() : ((lmCommProtocol.lmOutputBaseParam)id).ToString();
-        }
-
-        static byte[] SystemData(lmCommProtocol.lmSystemParam p)
-        {
-            lmSystemModule s = modules.system;
-            switch (p)
-            {
-                case lmCommProtocol.lmSystemParam.musicStartVolume: return lmCommProtocol.ShortBytes(s._musicStartVolume);
-                case lmCommProtocol.lmSystemParam.musicMaxVolume: return lmCommProtocol.ShortBytes(s._musicMaxVolume);
-                case lmCommProtocol.lmSystemParam.micStartVolume: return lmCommProtocol.ShortBytes(s._micStartVolume);
-                case lmCommProtocol.lmSystemParam.micMaxVolume: return lmCommProtocol.ShortBytes(s._micMaxVolume);
-                case lmCommProtocol.lmSystemParam.effectStartVolume: return lmCommProtocol.ShortBytes(s._effectStartVolume);
-                case lmCommProtocol.lmSystemParam.effectMaxVolume: return lmCommProtocol.ShortBytes(s._effectMaxVolume);
-                case lmCommProtocol.lmSystemParam.musicVolume: return lmCommProtocol.ShortBytes(s._musicVolume);
-                case lmCommProtocol.lmSystemParam.micVolume: return lmCommProtocol.ShortBytes(s._micVolume);
-                case lmCommProtocol.lmSystemParam.effectVolume: return lmCommProtocol.ShortBytes(s._effectVolume);
-                case lmCommProtocol.lmSystemParam.musicInputGain: return lmCommProtocol.ShortBytes((short)s._musicInputGain);
-                case lmCommProtocol.lmSystemParam.musicInputPort: return lmCommProtocol.ShortBytes((short)s._musicInputPort);
-                case lmCommProtocol.lmSystemParam.systemAuthorityPassword: return s._systemAuthorityPassword;
-                case lmCommProtocol.lmSystemParam.keyboardLockPassword: return s._keyboardLockPassword;
-                case lmCommProtocol.lmSystemParam.authorityUser: return lmCommProtocol.ShortBytes(lmSystemModule.lmUser2Short(s._user));
-                case lmCommProtocol.lmSystemParam.autoLockKeyboard: return lmCommProtocol.ShortBytes(s._isAutoLockKeyboard ? 1 : 0);
-                case lmCommProtocol.lmSystemParam.enableRomote: return lmCommProtocol.ShortBytes(s._isEnableRemote ? 1 : 0);
-                case lmCommProtocol.lmSystemParam.deviceModeSave: return lmCommProtocol.ShortBytes(s._deviceModeSave);
-                case lmCommProtocol.lmSystemParam.deviceModeCall: return lmCommProtocol.ShortBytes(s._deviceModeCall);
-            }
-            return s._deviceId;
         }
     }
 }
