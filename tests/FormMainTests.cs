@@ -218,5 +218,28 @@ namespace renbeRen.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PasswordDialogWantsTheOldPasswordThenWritesTheNewOne()
+        {
+            lmSystemModule system = modules.system;
+            byte[] old = system.keyboardLockPassword;
+            using (var boxes = new MessageBoxes())
+            using (var dialog = new FormModifyPassword(PasswordType.KeyboardLock))
+            {
+                dialog.Show();
+                Field<TextBox>(dialog, "textBoxOld").Text = "9";
+                Field<TextBox>(dialog, "textBoxNew").Text = "4321";
+                Field<TextBox>(dialog, "textBoxConfirm").Text = "4321";
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(texts[evteRia.OldPasswordIncorrect], boxes.last);
+                Assert.Equal(old, system.keyboardLockPassword);
+
+                Field<TextBox>(dialog, "textBoxOld").Text = string.Concat(old.Select(b => (char)('0' + b)));
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(lmCommProtocol.lmPassword2Binary("4321"), system.keyboardLockPassword);
+                system._keyboardLockPassword = old;
+            }
+        }
     }
 }
