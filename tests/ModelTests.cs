@@ -21,14 +21,19 @@ namespace renbeRen.Tests
             band.freqIndex = 100;
             aux.isPass = true;
             modules.system.micStartVolume_ = 40;
-            modules.system._musicInputPort = lmMusicInputPort.Port2;
+            modules.system._user = lmUser.Admin;
             lmDataStorage.Save(path);
 
             modules.mic.ratio = 0;
             aux.ResetEQs();
             aux.isPass = false;
             modules.system.micStartVolume_ = 0;
-            modules.system._musicInputPort = lmMusicInputPort.Port1;
+            modules.system._user = lmUser.User;                // then the passwords and the ID change on the device
+            byte[] password = lmCommProtocol.lmPassword2Binary("123456"), keyLock = lmCommProtocol.lmPassword2Binary("1234");
+            byte[] saved = modules.system._systemAuthorityPassword, savedKeyLock = modules.system._keyboardLockPassword, savedId = modules.system._deviceId;
+            modules.system._systemAuthorityPassword = password;
+            modules.system._keyboardLockPassword = keyLock;
+            modules.system._deviceId = new byte[] { 1, 2, 3, 4 };
             string error;
             Assert.True(lmDataStorage.Load(path, out error));
 
@@ -39,7 +44,13 @@ namespace renbeRen.Tests
             modules.mic.isGroupB = false;
             Assert.Equal(0, modules.mic.ratio);
             Assert.Equal(40, modules.system._micVolume);       // the volumes start at their start values
-            Assert.Equal(lmMusicInputPort.Port2, modules.system._musicInputPort);
+            Assert.Equal(lmUser.User, modules.system._user);   // a file passes no password check
+            Assert.Same(password, modules.system._systemAuthorityPassword);
+            Assert.Same(keyLock, modules.system._keyboardLockPassword);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, modules.system._deviceId);
+            modules.system._systemAuthorityPassword = saved;
+            modules.system._keyboardLockPassword = savedKeyLock;
+            modules.system._deviceId = savedId;
             File.Delete(path);
         }
 

@@ -6,15 +6,16 @@ using lmComm;
 namespace renleTec
 {
     /// <summary>
-    /// Backup files on the PC: every module's data (MIC groups A and B included) and the system
-    /// data, under the device model name:
+    /// Backup files on the PC: every module's data (MIC groups A and B included) and the nine
+    /// system volumes a download writes back, under the device model name:
     ///   &lt;lmData modle="..."&gt;&lt;module index="0" data="base64"/&gt;...&lt;system musicStartVolume="base64" .../&gt;&lt;/lmData&gt;
-    /// A module's data is the bytes of its device frames (lmModuleData.ToBytes), a system value
-    /// those of its system frames (lmCommProtocol.GetSystemData).
+    /// A module's data is the bytes of its device frames (lmModuleData.ToBytes), a volume those
+    /// of its system frame (lmCommProtocol.GetSystemData). Nothing else of the system module
+    /// (user level, passwords, device ID, flags) is kept, so a file passes no password check.
     /// </summary>
     public static class lmDataStorage
     {
-        private static readonly Array systemParams = Enum.GetValues(typeof(lmCommProtocol.lmSystemParam));
+        private const int SystemVolumeCount = 9;        // lmSystemParam musicStartVolume..effectVolume
 
         public static void Save(string path)
         {
@@ -31,8 +32,9 @@ namespace renleTec
                 root.AppendChild(module);
             }
             XmlElement system = doc.CreateElement("system");
-            foreach (lmCommProtocol.lmSystemParam p in systemParams)
+            for (int i = 0; i < SystemVolumeCount; i++)
             {
+                lmCommProtocol.lmSystemParam p = (lmCommProtocol.lmSystemParam)i;
                 system.SetAttribute(p.ToString(), Convert.ToBase64String(lmCommProtocol.GetSystemData(p)));
             }
             root.AppendChild(system);
@@ -54,7 +56,7 @@ namespace renleTec
             }
 
             byte[][] moduleData = new byte[modules.nonSystemModules.Length][];
-            byte[][] systemData = new byte[systemParams.Length][];
+            byte[][] systemData = new byte[SystemVolumeCount][];
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -77,7 +79,7 @@ namespace renleTec
                 XmlElement system = (XmlElement)doc.DocumentElement.SelectSingleNode("system");
                 for (int i = 0; i < systemData.Length; i++)
                 {
-                    systemData[i] = Convert.FromBase64String(system.GetAttribute(systemParams.GetValue(i).ToString()));
+                    systemData[i] = Convert.FromBase64String(system.GetAttribute(((lmCommProtocol.lmSystemParam)i).ToString()));
                 }
             }
             catch (Exception e)
@@ -92,7 +94,7 @@ namespace renleTec
             }
             for (int i = 0; i < systemData.Length; i++)
             {
-                lmCommProtocol.SetSystemData((lmCommProtocol.lmSystemParam)systemParams.GetValue(i), systemData[i]);
+                lmCommProtocol.SetSystemData((lmCommProtocol.lmSystemParam)i, systemData[i]);
             }
             modules.system.ConstraintParamFromFile();
             return true;
