@@ -153,6 +153,32 @@ namespace renbeRen.Tests
         }
 
         [Fact]
+        public void AutoSetOnAnotherPageLocksTheMusicBandsUntilManual()
+        {
+            var form = new FormMain();
+            form.Show();
+            try
+            {
+                var modes = Field<EQModePanel>(form, "eqModePanel");
+                var tabs = Field<Label[]>(form, "tabs");
+                var bands = Field<Control>(Field<FormMusic>(form, "formMusic"), "panelEQs");
+                Click(tabs[3]);
+                Field<EQRdo>(modes, "radioButtonAuto").PerformClick();
+                Click(tabs[0]);
+                Assert.False(bands.Enabled);
+
+                Click(tabs[3]);
+                Field<EQRdo>(modes, "radioButtonManual").PerformClick();
+                Click(tabs[0]);
+                Assert.True(bands.Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void StoppingTheDeviceBringsTheConnectionLostMessage()
         {
             var form = new FormMain();

@@ -79,6 +79,8 @@ namespace renbeRen
 
             this.UpdateMusic();
 
+            this.panelEQs.Enabled = !this.musicModule.isAuto && !this.musicModule.isPass;
+
             this.CheckPermissions();
         }
 
@@ -318,7 +320,7 @@ namespace renbeRen
         {
             this.musicModule.isPass = isPass;
             this.EQPanel.isEQPass = isPass;
-            this.panelEQs.Enabled = !isPass;
+            this.panelEQs.Enabled = !this.musicModule.isAuto && !isPass;
         }
 
         /// <summary>
