@@ -157,9 +157,9 @@ namespace renbeRen.solvaTor
             // 
             this.textBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.textBox.BackColor = System.Drawing.Color.White;
-            this.textBox.Location = new System.Drawing.Point(162, 1);
+            this.textBox.Location = new System.Drawing.Point(150, 1);
             this.textBox.Name = "textBox";
-            this.textBox.Size = new System.Drawing.Size(56, 16);
+            this.textBox.Size = new System.Drawing.Size(68, 16);
             this.textBox.TabIndex = 1;
             // 
             // lmSliderBase
