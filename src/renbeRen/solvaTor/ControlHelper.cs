@@ -1,8 +1,10 @@
 /*
  * Small shared helpers for drawing text and handling mouse input on controls. GetTextFormatFlags
  * turns a ContentAlignment and a right-to-left flag into TextFormatFlags for text rendering, and
- * BindMouseMoveEvent hooks a MouseDown handler onto a control that calls Win32.ReleaseCapture.
+ * BindMouseMoveEvent hooks a MouseDown handler onto a control that releases the capture and drags
+ * the control's window, as lmCaption does.
  */
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -76,12 +78,14 @@ namespace renbeRen.solvaTor
         public static void BindMouseMoveEvent(Control control)
         {
             // A null control is ignored, and each call adds one more handler, so binding the same
-            // control twice runs ReleaseCapture twice per press.
+            // control twice starts the drag twice per press.
             if (control != null)
             {
                 control.MouseDown += (sender, e) =>
                 {
                     Win32.ReleaseCapture();
+                    Win32.SendMessage(control.TopLevelControl.Handle, lmCaption.WM_SYSCOMMAND,
+                        (IntPtr)(lmCaption.SC_MOVE + lmCaption.HTCAPTION), null);
                 };
             }
 
