@@ -100,9 +100,9 @@ namespace renbeRen.solvaTor
                 a_type = lmEQType.HighShelf;
             }
 
-            lmEQType oldValue = _eq.type;
+            lmEQType oldValue = type;
             type = a_type;
-            if (oldValue != a_type && EQTypeChangedHandler != null)
+            if (oldValue != type && EQTypeChangedHandler != null)
             {
                 EQTypeChangedHandler.Invoke(this, EventArgs.Empty);
 
