@@ -166,7 +166,8 @@ namespace renbeRen.solvaTor
             EQChangedEventArgs ea = e as EQChangedEventArgs;
             if (ea.EQ.index >= 0 && ea.EQ.index < EQNum)
             {
-                EQPanel.UpdateEQ(ea.EQ);
+                if (EQPanel != null)
+                    EQPanel.UpdateEQ(ea.EQ);
                 UpdateEQ(ea.EQ);
             }
         }
