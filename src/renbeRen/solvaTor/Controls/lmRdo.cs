@@ -70,14 +70,16 @@ namespace renbeRen.solvaTor.Controls {
             get { return _checked; }
             set {
                 // Acting only on a real change stops sibling clearing from looping, because a
-                // sibling set to false never calls UnCheckOtherRadioButton. The image is chosen
-                // here without looking at Enabled.
+                // sibling set to false never calls UnCheckOtherRadioButton. A disabled control
+                // keeps its disabled image, as OnEnabledChanged gives it.
                 if (_checked != value) {
                     _checked = value;
                     if (value) {
                         UnCheckOtherRadioButton();
                     }
-                    if (value)
+                    if (!Enabled)
+                        BackgroundImage = DisabledImage;
+                    else if (value)
                         BackgroundImage = CheckedImage;
                     else
                         BackgroundImage = UnCheckedImage;
