@@ -136,7 +136,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                if(!this.Focused)
+                if(value && !this.Focused)
                 {
                     this.lmHSlider.Focus();
                 }
