@@ -129,7 +129,9 @@ namespace renbeRen.solvaTor.Controls {
             // and becomes the client size.
             if (isFitSize) {
                 //调整Label的大小
-                Size size = Size.Ceiling(CreateGraphics().MeasureString(Text, Font));
+                Graphics g = CreateGraphics();
+                Size size = Size.Ceiling(g.MeasureString(Text, Font));
+                g.Dispose();
                 //微调
                 size.Width += 2;
                 ClientSize = size;
