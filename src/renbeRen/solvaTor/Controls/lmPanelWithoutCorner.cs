@@ -23,6 +23,8 @@ namespace renbeRen.solvaTor.Controls {
 
         public lmPanelWithoutCorner() {
             InitializeComponent();
+            // A resize repaints the whole panel, so the old border and notch don't stay behind.
+            ResizeRedraw = true;
         }
 
         protected override void OnPaint(PaintEventArgs pe) {
