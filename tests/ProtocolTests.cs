@@ -115,6 +115,12 @@ namespace renbeRen.Tests
             {
                 modules.echoEffect.echoRepeat = 42;            // not connected: kept here only
                 modules.system._deviceModeNames[3] = "local";
+                int port = lmTCPClient.remotePort;
+                lmTCPClient.remotePort = 1;                     // nothing listens there: refused
+                string err = "";
+                Assert.False(new lmTCPClient().Open(ref err));
+                Assert.NotEqual("", err);
+                lmTCPClient.remotePort = port;
 
                 Assert.True(Comm.Run(Comm.svc.StartConnect, lmCommProcess.Connect));
 

@@ -50,14 +50,14 @@ namespace lmComm
             Close();
             Init();
 
-            return AsynConnect();
+            return AsynConnect(ref err);
         }
 
         public override void Close()
         {
             try
             {
-                if (tcpClient.Client != null && tcpClient.Connected)
+                if (tcpClient.Client != null)
                 {
                     tcpClient.Close();
                 }
@@ -92,7 +92,7 @@ namespace lmComm
         #region Connect 操作
 
         // Connect by timeout
-        private bool AsynConnect()
+        private bool AsynConnect(ref string err)
         {
             IAsyncResult result = tcpClient.BeginConnect(remoteIpAddress, remotePort,
                                    new AsyncCallback(ConnectCallback), tcpClient);
@@ -100,6 +100,19 @@ namespace lmComm
             if (!result.IsCompleted)
             {
                 tcpClient.Close();
+                return false;
+            }
+            else if (!tcpClient.Connected)
+            {
+                // refused: the callback ends only a made connect, this one is ended here for its error
+                try
+                {
+                    tcpClient.EndConnect(result);
+                }
+                catch (Exception e)
+                {
+                    err = e.Message;
+                }
                 return false;
             }
             else
