@@ -140,6 +140,7 @@ namespace renbeRen.Tests
                 modules.echoEffect.echoRepeat = 42;
                 modules.mic.isGroupB = true;
                 modules.mic.hpf = 30;
+                modules.system.musicInputPort = lmMusicInputPort.Port3;
                 // The output page sends an edited band; in Linkage the right channel follows.
                 output.cm = lmEQControlMode.Linkage;
                 lmEQ.lmEQ band = output.EQs[2];
@@ -150,11 +151,13 @@ namespace renbeRen.Tests
                 Comm.Disconnect();                              // what follows stays here
                 modules.echoEffect.echoRepeat = 0;
                 modules.mic.hpf = 0;
+                modules.system.musicInputPort = lmMusicInputPort.Port1;
                 output.data.EQs[2].gainIndex = output.data.EQs[9].gainIndex = 0;
                 Assert.True(Comm.Run(Comm.svc.StartConnect, lmCommProcess.Connect));
 
                 Assert.Equal(42, modules.echoEffect.echoRepeat);
                 Assert.Equal(30, modules.mic.hpf);
+                Assert.Equal(lmMusicInputPort.Port3, modules.system.musicInputPort);
                 modules.mic.isGroupB = false;
                 Assert.Equal(0, modules.mic.hpf);
                 Assert.Equal(60, output.data.EQs[2].gainIndex);

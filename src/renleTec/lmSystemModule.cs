@@ -220,12 +220,12 @@ namespace renleTec
         }
 
         /// <summary>
-        /// Runs the code through ConstrainValue with bounds 0 and 1, then maps 0 to Port1 and 1 to
-        /// Port2; any unmatched value falls back to Port1.
+        /// Runs the code through ConstrainValue with bounds 0 and 2, then maps 0 to Port1, 1 to
+        /// Port2 and 2 to Port3; any unmatched value falls back to Port1.
         /// </summary>
         public static lmMusicInputPort short2Port(short port)
         {
-            port = norviNo.norviNo.ConstrainValue(port, (short) 0, (short) 1);
+            port = norviNo.norviNo.ConstrainValue(port, (short) 0, (short) 2);
             switch (port)
             {
                 case 0:
