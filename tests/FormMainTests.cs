@@ -210,7 +210,7 @@ namespace renbeRen.Tests
         public void ModeCallAndBackupLoadToDeviceFromTheSystemPageEndTrue()
         {
             using (new StandIn())
-            using (new MessageBoxes())
+            using (var boxes = new MessageBoxes())
             {
                 var form = new FormMain();
                 form.Show();
@@ -234,6 +234,10 @@ namespace renbeRen.Tests
                     Assert.True(Comm.Run(Field<LoadButton>(system, "btnLoad").PerformClick, lmCommProcess.DownloadData));
                     Assert.True(Pump(() => form.Enabled));
                     Assert.True(Comm.svc.deviceIsConnected);
+                    Field<TextBox>(system, "textBoxFileName").Text = new string('a', 300);     // too long: not saved
+                    boxes.last = null;
+                    Field<SaveButton>(system, "btnSave").PerformClick();
+                    Assert.NotNull(boxes.last);
                 }
                 finally
                 {

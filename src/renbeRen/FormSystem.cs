@@ -779,7 +779,7 @@ namespace renbeRen
                 }
                 catch(Exception e)
                 {
-                    Console.WriteLine(e.Message);
+                    MessageBox.Show(e.Message, resource._strDict["FailedSaveFile"]);
                 }
                 
             }
