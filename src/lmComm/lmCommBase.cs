@@ -46,10 +46,12 @@ namespace lmComm
 
         protected void AppendRecvData(byte[] data)
         {
-            _recvBuffer.AddRange(data);
-
             List<byte> list = new List<byte>();
-            list.AddRange(_recvBuffer);
+            lock (_recvBuffer)
+            {
+                _recvBuffer.AddRange(data);
+                list.AddRange(_recvBuffer);
+            }
             if (cmdIsRead)
             {
                 if (lmCommProtocol.CheckReadResponseIsOk(list))
@@ -69,7 +71,10 @@ namespace lmComm
 
         public void ClearRecvBuffer()
         {
-            _recvBuffer.Clear();
+            lock (_recvBuffer)
+            {
+                _recvBuffer.Clear();
+            }
         }
 
         #endregion
