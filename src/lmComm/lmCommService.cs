@@ -886,6 +886,7 @@ namespace lmComm
         /// </summary>
         public void Disconnect()
         {
+            StopOnline();
             if (isConnected)
             {
                 commEntity.SendWait(lmCommProtocol.GetOffline(), 100);
