@@ -20,6 +20,7 @@ namespace renbeRen
 
         private lmSystemModule system = renleTec.lmModules.GetInstance().system;
         private evteRia resource = evteRia.GetInstance();
+        private ToolTip tooltip = new ToolTip();                // one for the page's hints
         public FormSystem()
         {
             InitializeComponent();
@@ -397,7 +398,7 @@ namespace renbeRen
                 || this.textBox3.Text.Length != 4
                 || this.textBox2.Text != this.textBox3.Text)
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["InvalidInput"] };
+                tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
                 tooltip.Show(resource._strDict["InvalidPassword"], this.textBox3, 1500);
                 return false;
             }
@@ -437,7 +438,7 @@ namespace renbeRen
                 || this.textBox10.Text.Length != 6
                 || this.textBox9.Text != this.textBox10.Text)
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["InvalidInput"] };
+                tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
                 tooltip.Show(resource._strDict["InvalidPassword"], this.textBox10, 1500);
                 return false;
             }
@@ -507,7 +508,7 @@ namespace renbeRen
             byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
             if (textBox7.Text.Length == 0)
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["Error"] };
+                tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordCannotBeEmpty"],
                             textBox7,
                             1500);
@@ -525,7 +526,7 @@ namespace renbeRen
             }
             else
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["Error"] };
+                tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordIsIncorrect"],
                              textBox7,
                              1500);
@@ -543,7 +544,7 @@ namespace renbeRen
             byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
             if (textBox4.Text.Length == 0)
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["Error"] };
+                tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordCannotBeEmpty"]
                             , textBox4
                             , 1500);
@@ -557,7 +558,7 @@ namespace renbeRen
             }
             else
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["Error"] };
+                tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordIsIncorrect"]
                              , textBox4
                              , 1500);
@@ -921,7 +922,7 @@ namespace renbeRen
             }
             else
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["InvalidInput"] };
+                tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
                 tooltip.Show(resource._strDict["IPAddressError"],
                            txtIPAddress,
                            800);
@@ -938,7 +939,7 @@ namespace renbeRen
             }
             else
             {
-                ToolTip tooltip = new ToolTip { ToolTipTitle = resource._strDict["InvalidInput"] };
+                tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
                 tooltip.Show(resource._strDict["IPPortError"],
                             txtPort,
                             800);
