@@ -115,6 +115,12 @@ namespace renbeRen.Tests
             {
                 modules.echoEffect.echoRepeat = 42;            // not connected: kept here only
                 modules.system._deviceModeNames[3] = "local";
+                int port = lmTCPClient.remotePort;
+                lmTCPClient.remotePort = 1;                     // nothing listens there: refused
+                string err = "";
+                Assert.False(new lmTCPClient().Open(ref err));
+                Assert.NotEqual("", err);
+                lmTCPClient.remotePort = port;
 
                 Assert.True(Comm.Run(Comm.svc.StartConnect, lmCommProcess.Connect));
 
@@ -134,6 +140,7 @@ namespace renbeRen.Tests
                 modules.echoEffect.echoRepeat = 42;
                 modules.mic.isGroupB = true;
                 modules.mic.hpf = 30;
+                modules.system.musicInputPort = lmMusicInputPort.Port3;
                 // The output page sends an edited band; in Linkage the right channel follows.
                 output.cm = lmEQControlMode.Linkage;
                 lmEQ.lmEQ band = output.EQs[2];
@@ -144,11 +151,13 @@ namespace renbeRen.Tests
                 Comm.Disconnect();                              // what follows stays here
                 modules.echoEffect.echoRepeat = 0;
                 modules.mic.hpf = 0;
+                modules.system.musicInputPort = lmMusicInputPort.Port1;
                 output.data.EQs[2].gainIndex = output.data.EQs[9].gainIndex = 0;
                 Assert.True(Comm.Run(Comm.svc.StartConnect, lmCommProcess.Connect));
 
                 Assert.Equal(42, modules.echoEffect.echoRepeat);
                 Assert.Equal(30, modules.mic.hpf);
+                Assert.Equal(lmMusicInputPort.Port3, modules.system.musicInputPort);
                 modules.mic.isGroupB = false;
                 Assert.Equal(0, modules.mic.hpf);
                 Assert.Equal(60, output.data.EQs[2].gainIndex);
