@@ -27,10 +27,11 @@ namespace renbeRen.AudioAnalysis
             float[] data = new float[size];
             for (int i = 0; i < size; ++i)
             {
-                b0 = (0.99765f * b0 + ((float)r.NextDouble() * 2 - 1) * 0.0990460f);
-                b1 = (0.96300f * b1 + ((float)r.NextDouble() * 2 - 1) * 0.2965164f);
-                b2 = (0.57000f * b2 + ((float)r.NextDouble() * 2 - 1) * 1.0526913f);
-                runningsum = (b0 + b1 + b2 + ((float)r.NextDouble() * 2 - 1) * 0.1848f);
+                float white = (float)r.NextDouble() * 2 - 1;
+                b0 = (0.99765f * b0 + white * 0.0990460f);
+                b1 = (0.96300f * b1 + white * 0.2965164f);
+                b2 = (0.57000f * b2 + white * 1.0526913f);
+                runningsum = (b0 + b1 + b2 + white * 0.1848f);
                 runningsum *= 0.5f;
 
                 float a = runningsum * 0.3f; // (roughly) compensate for gain
