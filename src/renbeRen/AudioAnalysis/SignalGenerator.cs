@@ -78,7 +78,7 @@ namespace renbeRen.AudioAnalysis
         static readonly uint[] Mod37BitPosition = 
         // map a bit value mod 37 to its position
         {
-          0, 0, 1, 26, 2, 23, 27, 0, 3, 16, 24, 30, 28, 11, 0, 13, 4,
+          32, 0, 1, 26, 2, 23, 27, 0, 3, 16, 24, 30, 28, 11, 0, 13, 4,
           7, 17, 0, 25, 22, 31, 15, 29, 10, 12, 6, 0, 21, 14, 9, 5,
           20, 8, 19, 18
         };
