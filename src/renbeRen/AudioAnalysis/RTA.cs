@@ -424,7 +424,7 @@ namespace renbeRen.AudioAnalysis
         }
         private void ProcessTransferResult()
         {
-            for (int i = 0; i < temp_mag.Length / 2 -1; ++i )
+            for (int i = 1; i < temp_mag.Length / 2; ++i )
             {
                 transfer_mag[i] += magOffset;
             }
