@@ -723,7 +723,7 @@ namespace renbeRen.AudioAnalysis
                 }
                 else
                 {
-                    end = keyFreqIndex.Count;    //尾部的情况
+                    end = Math.Min((Int32)Math.Ceiling(MaxFreq / fr), data.Length);    //尾部的情况
                 }
 
                 float max_f = start * fr;
