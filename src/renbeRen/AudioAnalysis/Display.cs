@@ -527,8 +527,10 @@ namespace renbeRen.AudioAnalysis
             OctaveEntity entity = octave._entity;
             if (entity == null) return;
 
+            dataLock.WaitOne();
             this.signalOctaveLevel[0] = CalcBandLevel(entity, this.signalAmp[0], curr_FR);
             this.signalOctaveLevel[1] = CalcBandLevel(entity, this.signalAmp[1], curr_FR);
+            dataLock.ReleaseMutex();
         }
 
         #endregion
