@@ -115,6 +115,7 @@ namespace renbeRen.AudioAnalysis
                 #region recv data
                 Array.Copy(leftCh, _audioDataBuffer[(int)AudioChannel.LeftCh], _audioLengthToCalcDelay);
                 Array.Copy(rightCh, _audioDataBuffer[(int)AudioChannel.RightCh], _audioLengthToCalcDelay);
+                _recvDataLength = this._audioLengthToCalcDelay;
                 _isRecvData = false;
                 return true;//可以进行延时计算
                 #endregion
