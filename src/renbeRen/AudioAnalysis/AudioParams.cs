@@ -132,7 +132,7 @@ namespace renbeRen.AudioAnalysis
                     case SamplingFrequency_96K:
                         return SamplingFrequence.Fs96K;
                     default:
-                        return SamplingFrequence.Fs48K;
+                        return SamplingFrequence.FsOther;
                 }
             }
         }
