@@ -163,6 +163,11 @@ namespace renbeRen.AudioAnalysis
         {
             try
             {
+                if (null != captureDevice)
+                {
+                    captureDevice.Dispose();
+                    captureDevice = null;
+                }
                 captureDevice = new Capture(guid);
             }
             catch (DirectXException ex)
