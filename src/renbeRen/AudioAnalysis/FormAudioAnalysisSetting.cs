@@ -479,19 +479,20 @@ namespace renbeRen.AudioAnalysis
             captureFormat.sampleFreq = sampleFreq;
             captureFormat.sampleAccuracy = AudioAnalysis.audioParam.samplingAccuracy;
 
-            if (audioAnalysis.Resume(captureDevice, captureFormat))
+            bool isStarted = audioAnalysis.Resume(captureDevice, captureFormat);
+            if (isStarted)
             {
                 panelCapture.Enabled = true;
                 renleTec.lmConfig.GetInstance().SaveToConfigFile();
             }
 
             chkBoxPause.Uncheck();
-            chkBoxPause.Enabled = true;
+            chkBoxPause.Enabled = isStarted;
 
             if (UpdateStatus != null)
                 UpdateStatus();
 
-            return true;
+            return isStarted;
         }
 
         public void UpdateRTAState(bool isON)
