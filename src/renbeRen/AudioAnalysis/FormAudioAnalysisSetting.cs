@@ -413,11 +413,11 @@ namespace renbeRen.AudioAnalysis
         //UI
         private void UpdateDelay()
         {
-            currMeasResult = new Delay(audioAnalysis._audioBuffer.Delay.fs);
-            currMeasResult.delay = lmHSliderDelay.currIndex;
-            audioAnalysis._audioBuffer.UpdateDelay(currMeasResult);
+            Delay delay = new Delay(audioAnalysis._audioBuffer.Delay.fs);
+            delay.delay = lmHSliderDelay.currIndex;
+            audioAnalysis._audioBuffer.UpdateDelay(delay);
 
-            CurrDelayBox.UpdateDelay(currMeasResult);
+            CurrDelayBox.UpdateDelay(delay);
         }
 
         private void UpdateDelayWithSamplingRateChanged()
