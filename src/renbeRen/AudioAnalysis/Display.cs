@@ -527,8 +527,10 @@ namespace renbeRen.AudioAnalysis
             OctaveEntity entity = octave._entity;
             if (entity == null) return;
 
+            dataLock.WaitOne();
             this.signalOctaveLevel[0] = CalcBandLevel(entity, this.signalAmp[0], curr_FR);
             this.signalOctaveLevel[1] = CalcBandLevel(entity, this.signalAmp[1], curr_FR);
+            dataLock.ReleaseMutex();
         }
 
         #endregion
@@ -723,7 +725,7 @@ namespace renbeRen.AudioAnalysis
                 }
                 else
                 {
-                    end = keyFreqIndex.Count;    //尾部的情况
+                    end = Math.Min((Int32)Math.Ceiling(MaxFreq / fr), data.Length);    //尾部的情况
                 }
 
                 float max_f = start * fr;

@@ -413,11 +413,11 @@ namespace renbeRen.AudioAnalysis
         //UI
         private void UpdateDelay()
         {
-            currMeasResult = new Delay(audioAnalysis._audioBuffer.Delay.fs);
-            currMeasResult.delay = lmHSliderDelay.currIndex;
-            audioAnalysis._audioBuffer.UpdateDelay(currMeasResult);
+            Delay delay = new Delay(audioAnalysis._audioBuffer.Delay.fs);
+            delay.delay = lmHSliderDelay.currIndex;
+            audioAnalysis._audioBuffer.UpdateDelay(delay);
 
-            CurrDelayBox.UpdateDelay(currMeasResult);
+            CurrDelayBox.UpdateDelay(delay);
         }
 
         private void UpdateDelayWithSamplingRateChanged()
@@ -479,19 +479,20 @@ namespace renbeRen.AudioAnalysis
             captureFormat.sampleFreq = sampleFreq;
             captureFormat.sampleAccuracy = AudioAnalysis.audioParam.samplingAccuracy;
 
-            if (audioAnalysis.Resume(captureDevice, captureFormat))
+            bool isStarted = audioAnalysis.Resume(captureDevice, captureFormat);
+            if (isStarted)
             {
                 panelCapture.Enabled = true;
                 renleTec.lmConfig.GetInstance().SaveToConfigFile();
             }
 
             chkBoxPause.Uncheck();
-            chkBoxPause.Enabled = true;
+            chkBoxPause.Enabled = isStarted;
 
             if (UpdateStatus != null)
                 UpdateStatus();
 
-            return true;
+            return isStarted;
         }
 
         public void UpdateRTAState(bool isON)

@@ -27,10 +27,11 @@ namespace renbeRen.AudioAnalysis
             float[] data = new float[size];
             for (int i = 0; i < size; ++i)
             {
-                b0 = (0.99765f * b0 + ((float)r.NextDouble() * 2 - 1) * 0.0990460f);
-                b1 = (0.96300f * b1 + ((float)r.NextDouble() * 2 - 1) * 0.2965164f);
-                b2 = (0.57000f * b2 + ((float)r.NextDouble() * 2 - 1) * 1.0526913f);
-                runningsum = (b0 + b1 + b2 + ((float)r.NextDouble() * 2 - 1) * 0.1848f);
+                float white = (float)r.NextDouble() * 2 - 1;
+                b0 = (0.99765f * b0 + white * 0.0990460f);
+                b1 = (0.96300f * b1 + white * 0.2965164f);
+                b2 = (0.57000f * b2 + white * 1.0526913f);
+                runningsum = (b0 + b1 + b2 + white * 0.1848f);
                 runningsum *= 0.5f;
 
                 float a = runningsum * 0.3f; // (roughly) compensate for gain
@@ -77,7 +78,7 @@ namespace renbeRen.AudioAnalysis
         static readonly uint[] Mod37BitPosition = 
         // map a bit value mod 37 to its position
         {
-          0, 0, 1, 26, 2, 23, 27, 0, 3, 16, 24, 30, 28, 11, 0, 13, 4,
+          32, 0, 1, 26, 2, 23, 27, 0, 3, 16, 24, 30, 28, 11, 0, 13, 4,
           7, 17, 0, 25, 22, 31, 15, 29, 10, 12, 6, 0, 21, 14, 9, 5,
           20, 8, 19, 18
         };
