@@ -50,7 +50,7 @@ namespace renbeRen.Tests
         }
 
         [Fact]
-        public void SpectrumShowsASineAtItsBinAndLevel()
+        public void SpectrumShowsASineAtItsBinAndLevelAndThePinkNoiseFlatInOctaves()
         {
             SetParams(8192);
             AudioBuffer buffer = new AudioBuffer();
@@ -70,25 +70,8 @@ namespace renbeRen.Tests
                 Assert.Equal(bin, Array.IndexOf(amp, amp.Max()));
                 // a full-scale sine reads 0 dB with a rectangular window, Hann halves it
                 Assert.InRange(20 * Math.Log10(amp[bin]), -12.1, -11.98);
-            }
-            finally
-            {
-                rta.Stop();
-            }
-        }
+                rta.idleEvent.WaitOne();
 
-        [Fact]
-        public void PinkNoiseOfTheGeneratorHoldsTheSamePowerInEachOctave()
-        {
-            SetParams(8192);
-            AudioBuffer buffer = new AudioBuffer();
-            RTA rta = new RTA();
-            AutoResetEvent done = new AutoResetEvent(false);
-            buffer.RegisterAudioDataHandler(rta.AudioDataHandler);
-            rta.RegisterOutputHandler((s, e) => done.Set());
-            rta.Start();
-            try
-            {
                 float[] pink = SignalGenerator.GenPinkNoiseSignal(65536 * 4, 0).Select(v => v / 32768f).ToArray();
                 double[] octaves = new double[7];       // 188 Hz .. 24 kHz: bins 32-63, 64-127, ... 2048-4095
                 for (int start = 0; start < pink.Length; start += 8192)
@@ -99,7 +82,6 @@ namespace renbeRen.Tests
                         octaves[(int)Math.Log(k, 2) - 5] += rta.signalAmp[0][k] * rta.signalAmp[0][k] / 32;
                     rta.idleEvent.WaitOne();
                 }
-
                 // -3 dB/octave: each octave holds the same power, -24 dB at 0 dB level (Hann window)
                 foreach (double power in octaves)
                     Assert.InRange(10 * Math.Log10(power), -25, -23);
