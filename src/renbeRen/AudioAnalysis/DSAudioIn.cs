@@ -127,9 +127,9 @@ namespace renbeRen.AudioAnalysis
 
                 return true;
             }
-            catch (Exception qw)
+            catch (Exception ex)
             {
-                Console.WriteLine("start capture exception："+qw.Message);
+                Console.WriteLine("start capture exception："+ex.Message);
                 return false;
             }
         }

@@ -1051,8 +1051,8 @@ namespace renbeRen.AudioAnalysis
             this.Name = "FormAudioAnalysisSetting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Audio RTA Options";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMICAudioFFTSetting_FormClosing);
-            this.Load += new System.EventHandler(this.FormMICAudioFFTSetting_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormAudioAnalysisSetting_FormClosing);
+            this.Load += new System.EventHandler(this.FormAudioAnalysisSetting_Load);
             this.panelRTASelect.ResumeLayout(false);
             this.panelRefTrace.ResumeLayout(false);
             this.panelRefTrace.PerformLayout();

@@ -25,7 +25,7 @@ namespace renbeRen.AudioAnalysis
             audioAnalysis._display.refTrace.rtaMode = audioAnalysis.rtaMode;
         }
 
-        private void FormMICAudioFFTSetting_Load(object sender, EventArgs e)
+        private void FormAudioAnalysisSetting_Load(object sender, EventArgs e)
         {
             InitUI();
             RegisterEvents();
@@ -33,7 +33,7 @@ namespace renbeRen.AudioAnalysis
             UpdateUI();
         }
 
-        private void FormMICAudioFFTSetting_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormAudioAnalysisSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
             Visible = false;
 

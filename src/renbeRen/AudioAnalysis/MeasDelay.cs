@@ -130,18 +130,18 @@ namespace renbeRen.AudioAnalysis
 
         private int GetMinIndex(double[] data)
         {
-            int indexMax = 0;
-            double maxVaue = data[indexMax];
-            for (int i = indexMax + 1; i < data.Length; i++)
+            int indexMin = 0;
+            double minValue = data[indexMin];
+            for (int i = indexMin + 1; i < data.Length; i++)
             {
                 double val = data[i];
-                if (val < maxVaue)
+                if (val < minValue)
                 {
-                    indexMax = i;
-                    maxVaue = val;
+                    indexMin = i;
+                    minValue = val;
                 }
             }
-            return indexMax;
+            return indexMin;
         }
         #endregion
 

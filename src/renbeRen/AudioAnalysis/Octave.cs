@@ -5,11 +5,11 @@ namespace renbeRen.AudioAnalysis
         public SpectrumScale _scale = SpectrumScale.Log;
         public OctaveEntity _entity = null;
 
-        public void UpdateScale(SpectrumScale sacle)
+        public void UpdateScale(SpectrumScale scale)
         {
-            if (this._scale != sacle)
+            if (this._scale != scale)
             {
-                this._scale = sacle;
+                this._scale = scale;
                 if (this._scale != SpectrumScale.Log)
                 {
                     this._entity = OctaveFactory.CreateOctave(this._scale);

@@ -129,9 +129,9 @@ namespace renbeRen.AudioAnalysis
             short[] output = new short[len];
             for (int i = 0; i < len; ++i)
             {
-                short so = data[i * 2];
+                short s0 = data[i * 2];
                 short s1 = (short)(((sbyte)data[i * 2 + 1]) << 8);
-                output[i] = (short)(so + s1);
+                output[i] = (short)(s0 + s1);
             }
             return output;
         }
