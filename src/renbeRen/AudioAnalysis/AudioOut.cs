@@ -75,8 +75,8 @@ namespace renbeRen.AudioAnalysis
             WaveFormat format = new WaveFormat();
             format.FormatTag = WaveFormatTag.Pcm;
             format.SamplesPerSecond = sampleFreq;
-            format.BitsPerSample = 16;
-            format.Channels = 2;
+            format.BitsPerSample = AudioParams.SamplingAccuracy_16Bit;
+            format.Channels = AudioParams.AUDIO_CHANNELS;
             format.BlockAlign = (short)(format.Channels * (format.BitsPerSample / 8));
             format.AverageBytesPerSecond = format.BlockAlign * format.SamplesPerSecond;
 

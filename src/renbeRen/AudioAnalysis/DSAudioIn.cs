@@ -186,16 +186,16 @@ namespace renbeRen.AudioAnalysis
         private WaveFormat CreateWaveFormat(CaptureFormat fmt)
         {
             short nBitPersample = fmt.sampleAccuracy;
-            if (nBitPersample != 24)
+            if (nBitPersample != AudioParams.SamplingAccuracy_24Bit)
             {
-                nBitPersample = 16;
+                nBitPersample = AudioParams.SamplingAccuracy_16Bit;
             }
             WaveFormat WaveFormat = new WaveFormat();
 
             WaveFormat.FormatTag = WaveFormatTag.Pcm;
             WaveFormat.SamplesPerSecond = fmt.sampleFreq;
             WaveFormat.BitsPerSample = nBitPersample;
-            WaveFormat.Channels = 2;
+            WaveFormat.Channels = AudioParams.AUDIO_CHANNELS;
             WaveFormat.BlockAlign = (short)(WaveFormat.Channels * (WaveFormat.BitsPerSample / 8));
             WaveFormat.AverageBytesPerSecond = WaveFormat.BlockAlign * WaveFormat.SamplesPerSecond;
             return WaveFormat;
@@ -308,7 +308,7 @@ namespace renbeRen.AudioAnalysis
         {
             get
             {
-                if (this.waveFormat.BitsPerSample != AudioBuffer.AUDIO_CHANNELS * 8)
+                if (this.waveFormat.BitsPerSample != AudioParams.SamplingAccuracy_16Bit)
                 {
                     return SamplingAccuracy.SamplingAccuracy_24Bit;
                 }
