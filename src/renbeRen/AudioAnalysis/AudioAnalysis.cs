@@ -726,7 +726,7 @@ namespace renbeRen.AudioAnalysis
 
     public class CaptureFormat
     {
-        public int sampleFreq = 48000;
-        public short sampleAccuracy = 16;
+        public int sampleFreq = AudioParams.SamplingFrequency_48K;
+        public short sampleAccuracy = AudioParams.SamplingAccuracy_16Bit;
     }
 }

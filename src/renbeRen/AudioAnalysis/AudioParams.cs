@@ -36,9 +36,9 @@ namespace renbeRen.AudioAnalysis
 
         private const int FFT_SIZE_1K = 1024;
 
-        private int _samplingFreq = 48000;
-        private short _samplingAccuracy = 16;
-        private int _fftSize = 32768;
+        private int _samplingFreq = SamplingFrequency_48K;
+        private short _samplingAccuracy = SamplingAccuracy_16Bit;
+        private int _fftSize = FFTSize_32K;
 
         public const int MinSampleSize = 4800;
 

@@ -73,6 +73,6 @@ namespace renbeRen.AudioAnalysis
 
         private const int Kilo = 1000;
         private int _latency;
-        private int _fs = 48000;//Hz
+        private int _fs = AudioParams.SamplingFrequency_48K;//Hz
     }//Delay
 }//renbeRen.AudioAnalysis

@@ -163,7 +163,7 @@ namespace renbeRen.AudioAnalysis
         {
             get
             {
-                return 8192 * audioAnalysis._audioBuffer.Delay.fs / 48000;
+                return 8192 * audioAnalysis._audioBuffer.Delay.fs / AudioParams.SamplingFrequency_48K;
             }
         }
 
@@ -388,9 +388,9 @@ namespace renbeRen.AudioAnalysis
             if (rdoBox.Checked && chkRTASwitch.Checked)
             {
                 if (rdoBox == rdo16Bit)
-                    AudioAnalysis.audioParam.samplingAccuracy = 16;
+                    AudioAnalysis.audioParam.samplingAccuracy = AudioParams.SamplingAccuracy_16Bit;
                 else if (rdoBox == rdo24Bit)
-                    AudioAnalysis.audioParam.samplingAccuracy = 24;
+                    AudioAnalysis.audioParam.samplingAccuracy = AudioParams.SamplingAccuracy_24Bit;
                 TryStart();
             }
         }
@@ -464,7 +464,7 @@ namespace renbeRen.AudioAnalysis
             AudioAnalysis.audioParam.inputDeviceDescription = captureDevice.description;
             AudioAnalysis.audioParam.samplingFreq = sampleFreq;
             AudioAnalysis.audioParam.windowFunction = winFunc;
-            AudioAnalysis.audioParam.samplingAccuracy = sampleAccuracy == SamplingAccuracy.SamplingAccuracy_16Bit ? (short)16 : (short)24;
+            AudioAnalysis.audioParam.samplingAccuracy = sampleAccuracy == SamplingAccuracy.SamplingAccuracy_16Bit ? AudioParams.SamplingAccuracy_16Bit : AudioParams.SamplingAccuracy_24Bit;
             AudioAnalysis.audioParam.size_index = sampleSize;
 
             if (audioAnalysis._audioOutput.isPlaying &&

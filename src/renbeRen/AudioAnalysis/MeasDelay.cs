@@ -18,7 +18,7 @@ namespace renbeRen.AudioAnalysis
         private fftw_complexarray ifft_output = null;
         private fftw_plan ifft_plan = null;
 
-        private int fftSize = 32768;
+        private int fftSize = AudioParams.FFTSize_32K;
 
         private EventHandler MeasDelayCompleteHandler;
 

@@ -5,9 +5,9 @@ namespace renbeRen.AudioAnalysis
     [Serializable()]
     public class RefTraceInfoBase//参考曲线的数据必要信息
     {
-        public int sample_freq = 48000;
-        public int sample_accuracy = 16;
-        public int fft_size = 32768;
+        public int sample_freq = AudioParams.SamplingFrequency_48K;
+        public int sample_accuracy = AudioParams.SamplingAccuracy_16Bit;
+        public int fft_size = AudioParams.FFTSize_32K;
         public float delay_time;
         public WindowFunction window;
         public string comment = string.Empty;
