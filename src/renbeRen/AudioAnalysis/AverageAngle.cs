@@ -81,7 +81,7 @@ namespace renbeRen.AudioAnalysis
 
             Array.Copy(data, temp, length);
 
-            double[] tmp = new double[7];
+            double[] tmp = new double[SMOOTH];
             for (int i = SMOOTH / 2 + 1; i < length - SMOOTH / 2; ++i)
             {
                 tmp[0] = this.temp[i - 3];

@@ -128,7 +128,7 @@ namespace renbeRen.AudioAnalysis
         public Display()
         {
             // 都是按照奈奎斯特采样定理， 24KHz的采样率，最大只能显示12KHz的信号
-            this.signalMag = new double[2][];
+            this.signalMag = new double[AudioParams.AUDIO_CHANNELS][];
             for (int ch_index = 0; ch_index < this.signalMag.Length; ch_index++)
             {
                 this.signalMag[ch_index] = new double[fftSize / 2];
@@ -138,11 +138,11 @@ namespace renbeRen.AudioAnalysis
                 }
             }
 
-            this.signalAmp = new double[2][];
+            this.signalAmp = new double[AudioParams.AUDIO_CHANNELS][];
             for (int ch_index = 0; ch_index < this.signalAmp.Length; ch_index++)
                 this.signalAmp[ch_index] = new double[fftSize / 2];
 
-            this.signalOctaveLevel = new double[2][];//倍频程左声道   倍频程右声道
+            this.signalOctaveLevel = new double[AudioParams.AUDIO_CHANNELS][];//倍频程左声道   倍频程右声道
 
             this.transfer_mag = new double[fftSize / 2];
             this.transfer_phase = new double[fftSize / 2];

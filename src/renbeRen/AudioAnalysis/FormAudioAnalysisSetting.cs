@@ -124,7 +124,7 @@ namespace renbeRen.AudioAnalysis
 
             lmHSliderMagOffset.Minimum = -360; // -36~36;
             lmHSliderMagOffset.Maximum = 360;
-            lmHSliderMagOffset.Value = (int)(AudioAnalysis.audioParam.transferMagOffset * 10f);
+            lmHSliderMagOffset.Value = (int)(AudioAnalysis.audioParam.transferMagOffset * MagOffsetScale);
             UpdateTransferMagOffset();
 
             FreqRespMap map2 = AudioAnalysis.audioParam.freqRespMap;
@@ -434,7 +434,7 @@ namespace renbeRen.AudioAnalysis
 
         private void UpdateTransferMagOffset()
         {
-            audioAnalysis._rta.magOffset = lmHSliderMagOffset.Value / 10.0f;
+            audioAnalysis._rta.magOffset = lmHSliderMagOffset.Value / (float)MagOffsetScale;
             string mag = String.Format("{0:0.0}dB", audioAnalysis._rta.magOffset);
             if (audioAnalysis._rta.magOffset >= 0.0f) mag = "+" + mag;
             txtMagOffset.Text = mag;
@@ -852,7 +852,7 @@ namespace renbeRen.AudioAnalysis
                 SignalType sigType = (SignalType)cmbOutputSignal.SelectedIndex;
                 if (sigType == SignalType.PinkNoise)
                 {
-                    signal = SignalGenerator.GenPinkNoiseSignal(65536 * 4, level);
+                    signal = SignalGenerator.GenPinkNoiseSignal(SignalGenerator.PinkSignalLength, level);
                 }
                 else
                 {

@@ -30,7 +30,7 @@ namespace renbeRen.AudioAnalysis
                 int high = ((sbyte)(data[i * 2 + 1])) << 8;
 
                 fData[i] = low + high;
-                fData[i] /= 32768.0f;                
+                fData[i] /= AudioParams.MAX_MAGNITUDE_16Bit;                
             }
             return fData;
         }
@@ -45,7 +45,7 @@ namespace renbeRen.AudioAnalysis
                 int mid = data[i * 3 + 1] << 8;
                 int high = ((sbyte)(data[i * 3 + 2])) << 16;
                 fData[i] = low + mid + high;
-                fData[i] /= 8388608.0f;
+                fData[i] /= AudioParams.MAX_MAGNITUDE_24Bit;
             }
             return fData;
         }
@@ -61,7 +61,7 @@ namespace renbeRen.AudioAnalysis
                 int mid2 = data[i * 4 + 2] << 16;
                 int high = ((sbyte)(data[i * 4 + 3])) << 24;
                 fData[i] = low + mid1 + mid2 + high;
-                fData[i] /= 2147483648.0f;
+                fData[i] /= AudioParams.MAX_MAGNITUDE_32Bit;
             }
             return fData;
         }
