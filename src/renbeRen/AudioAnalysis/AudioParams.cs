@@ -187,8 +187,7 @@ namespace renbeRen.AudioAnalysis
         {
             get
             {
-                int size = this.fftSize;
-                switch (size)
+                switch (this.fftSize)
                 {
                     case FFTSize_16K:
                         return FFTSize.FFTSize16K;
@@ -202,8 +201,7 @@ namespace renbeRen.AudioAnalysis
             }
             set
             {
-                FFTSize size = value;
-                switch (size)
+                switch (value)
                 {
                     case FFTSize.FFTSize32K:
                         this.fftSize = FFTSize_32K;
@@ -407,8 +405,7 @@ namespace renbeRen.AudioAnalysis
         {
             get
             {
-                int size = _fftSize;
-                switch (size)
+                switch (_fftSize)
                 {
                     case FFTSize_16K:
                         return 1;
@@ -422,8 +419,7 @@ namespace renbeRen.AudioAnalysis
             }
             set
             {
-                int size = value;
-                switch (size)
+                switch (value)
                 {
                     case 0:
                         _fftSize = FFTSize_32K;

@@ -278,7 +278,7 @@ namespace renbeRen.AudioAnalysis
             this.transfer_mag = new double[fftSize / 2];
             this.transfer_phase = new double[fftSize / 2];
 
-            curr_FR = (float)SampleFreq / (float)fftSize;
+            curr_FR = (float)SampleFreq / fftSize;
 
             paramIsChanged = true;
         }

@@ -108,8 +108,7 @@ namespace renbeRen.AudioAnalysis
             cmbScale.SelectedIndex = AudioAnalysis.audioParam.scale_index;
 
 
-            SpectrumMap map = AudioAnalysis.audioParam.displayMap;
-            switch (map)
+            switch (AudioAnalysis.audioParam.displayMap)
             {
                 case SpectrumMap.DoubleCh:
                     rdoDoubleCh.Check();
@@ -127,8 +126,7 @@ namespace renbeRen.AudioAnalysis
             lmHSliderMagOffset.Value = (int)(AudioAnalysis.audioParam.transferMagOffset * MagOffsetScale);
             UpdateTransferMagOffset();
 
-            FreqRespMap map2 = AudioAnalysis.audioParam.freqRespMap;
-            switch (map2)
+            switch (AudioAnalysis.audioParam.freqRespMap)
             {
                 case FreqRespMap.AmpRespAndPhaseResp:
                     rdoAmpAndPhaseResp.Check();

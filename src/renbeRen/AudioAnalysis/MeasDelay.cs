@@ -180,8 +180,7 @@ namespace renbeRen.AudioAnalysis
             ifft_input.SetData( conj );
             ifft_plan.Execute();
 
-            double[] ifft_data = ifft_output.GetData_Real();
-            return ifft_data;
+            return ifft_output.GetData_Real();
         }
         #endregion
 

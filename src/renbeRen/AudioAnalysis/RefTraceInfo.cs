@@ -29,7 +29,7 @@ namespace renbeRen.AudioAnalysis
         {
             get
             {
-                return (float)this.sample_freq / (float)this.fft_size;
+                return (float)this.sample_freq / this.fft_size;
             }
         }
 

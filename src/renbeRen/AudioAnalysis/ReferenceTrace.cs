@@ -108,8 +108,7 @@ namespace renbeRen.AudioAnalysis
 
         public SpectrumGroupTrace GetSpectrumGroup(RefTraceGroupNum gn)
         {
-            int index = (int)gn;
-            return spGroups[index];
+            return spGroups[(int)gn];
         }
 
         public SpectrumGroupTrace GetCurrSpectrumGroup()
@@ -119,8 +118,7 @@ namespace renbeRen.AudioAnalysis
 
         public TransferGroupTrace GetTransferGroup(RefTraceGroupNum gn)
         {
-            int index = (int)gn;
-            return tfGroups[index];
+            return tfGroups[(int)gn];
         }
 
         public TransferGroupTrace GetCurrTransferGroup()

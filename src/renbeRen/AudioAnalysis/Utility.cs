@@ -107,14 +107,12 @@ namespace renbeRen.AudioAnalysis
         /// <returns></returns>
         public static List<Int32> CopyList(List<Int32> source)
         {
-            List<Int32> newobj = new List<Int32>(source);
-            return newobj;
+            return new List<Int32>(source);
         }
 
         public static double[] CopyArray(double[] source)
         {
-            double[] newobj = (double[])source.Clone();
-            return newobj;
+            return (double[])source.Clone();
         }
 
         public static Rectangle[] CopyRectArray(Rectangle[] source)
@@ -123,8 +121,7 @@ namespace renbeRen.AudioAnalysis
             {
                 return null;
             }
-            Rectangle[] newobj = (Rectangle[])source.Clone();
-            return newobj;
+            return (Rectangle[])source.Clone();
         }
 
         public static string WindowFunctionToString(WindowFunction window)
