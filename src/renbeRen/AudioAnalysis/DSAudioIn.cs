@@ -190,15 +190,15 @@ namespace renbeRen.AudioAnalysis
             {
                 nBitPersample = AudioParams.SamplingAccuracy_16Bit;
             }
-            WaveFormat WaveFormat = new WaveFormat();
+            WaveFormat format = new WaveFormat();
 
-            WaveFormat.FormatTag = WaveFormatTag.Pcm;
-            WaveFormat.SamplesPerSecond = fmt.sampleFreq;
-            WaveFormat.BitsPerSample = nBitPersample;
-            WaveFormat.Channels = AudioParams.AUDIO_CHANNELS;
-            WaveFormat.BlockAlign = (short)(WaveFormat.Channels * (WaveFormat.BitsPerSample / 8));
-            WaveFormat.AverageBytesPerSecond = WaveFormat.BlockAlign * WaveFormat.SamplesPerSecond;
-            return WaveFormat;
+            format.FormatTag = WaveFormatTag.Pcm;
+            format.SamplesPerSecond = fmt.sampleFreq;
+            format.BitsPerSample = nBitPersample;
+            format.Channels = AudioParams.AUDIO_CHANNELS;
+            format.BlockAlign = (short)(format.Channels * (format.BitsPerSample / 8));
+            format.AverageBytesPerSecond = format.BlockAlign * format.SamplesPerSecond;
+            return format;
         }
 
         /// <summary>
