@@ -30,7 +30,7 @@ namespace renbeRen.AudioAnalysis
 
         public static FormAudioAnalysisSetting formFFTSetting = null;
 
-        private solvaTor.renteVel displayPanel;
+        private solvaTor.lmPlotPanel displayPanel;
 
         public int currSampleFreq;
         public static AudioAnalysis GetInstance()
@@ -106,7 +106,7 @@ namespace renbeRen.AudioAnalysis
             if (displayPanel != null && this.isON)
             {
                 //绘制RTA的字符串
-                Rectangle rectRTAStr = new Rectangle(0, 0, displayPanel.Width, solvaTor.renteVel.gapYTop);
+                Rectangle rectRTAStr = new Rectangle(0, 0, displayPanel.Width, solvaTor.lmPlotPanel.gapYTop);
                 _display.DrawCursorData(g, rectRTAStr);
                 //RTA字符串绘制完毕
             }
@@ -120,7 +120,7 @@ namespace renbeRen.AudioAnalysis
         {
             FormAudioAnalysisSetting.RegisterUpdateStatusHandler(formMain.UpdateFFTStatus);
 
-            solvaTor.renteVel panel = formMain.EQPanel;
+            solvaTor.lmPlotPanel panel = formMain.EQPanel;
 
             AudioRTAPanel.EQPanel = panel;
 
@@ -131,7 +131,7 @@ namespace renbeRen.AudioAnalysis
             _display.CalcYAngle2Panle = panel.CalcYAngle2Panle;
 
             _display.RegisterDisplayHandler(panel.UpdateRTADisplay);
-            _display.octave_bottom = solvaTor.renteVel.SPECTRUM_MIN_GAIN;
+            _display.octave_bottom = solvaTor.lmPlotPanel.SPECTRUM_MIN_GAIN;
 
             panel.Resize += EQPanel_Resize;
             panel.MouseLeave += EQPanel_MouseLeave;

@@ -36,7 +36,7 @@ namespace renbeRen.AudioAnalysis
     /// </summary>
     public static class AudioRTAPanel
     {
-        public static renbeRen.solvaTor.renteVel EQPanel;
+        public static renbeRen.solvaTor.lmPlotPanel EQPanel;
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ namespace renbeRen.solvaTor
     /// The EQ editor every page shares: draws the bound module's bands and high/low-pass filters with
     /// their combined response, and lets the user drag band and filter points.
     /// </summary>
-    public class lmEQPanel : renteVel
+    public class lmEQPanel : lmPlotPanel
     {
         private const int EQ_MIN_GAIN = -30;
         private const int EQ_MAX_GAIN = 18;

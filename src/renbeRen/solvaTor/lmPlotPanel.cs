@@ -16,7 +16,7 @@ namespace renbeRen.solvaTor
     /// The plot shared by the EQ editor and the audio analyser: a log frequency axis, the dB axis of
     /// the mode on show, and the coordinate maps the analyser draws with.
     /// </summary>
-    public class renteVel : UserControl
+    public class lmPlotPanel : UserControl
     {
         // top strip for the analyser's cursor read-out
         public const int gapYTop = 30;
@@ -42,7 +42,7 @@ namespace renbeRen.solvaTor
         private DisplayMode _displayMode = DisplayMode.EQ;
         private RTAMode _rtaMode = RTAMode.Spectrum;
 
-        public renteVel()
+        public lmPlotPanel()
         {
             this.DoubleBuffered = true;
             this.ResizeRedraw = true;
