@@ -445,7 +445,7 @@ namespace renbeRen.solvaTor
                 short freqIndex = lmEQBaseData.FreqToIndex(CalcPanle2Freq(e.X));
                 float dB = EQ_MAX_GAIN - (e.Y - gapYTop) * (EQ_MAX_GAIN - EQ_MIN_GAIN) / (float)(Height - gapYTop - gapBottom);
                 short gainIndex = norviNo.norviNo.ConstrainValue((short)Math.Round((dB - lmEQBaseData.minGain) / lmEQBaseData.gainStep),
-                    0, (short)lmEQBaseData.maxGainIndex);
+                    0, lmEQBaseData.maxGainIndex);
                 if (freqIndex != dragEQ.freqIndex || gainIndex != dragEQ.gainIndex)
                 {
                     dragEQ.freqIndex = freqIndex;

@@ -298,13 +298,13 @@ namespace renbeRen.solvaTor
             // The target control is unsubscribed while the index is copied, so its own change
             // event cannot rerun this handler and copy back. For example, the slider moves to
             // index 10, NudGain is set to 10 silently, and then EQ is updated once.
-            if (sender == SliderGain as object)
+            if (sender == SliderGain)
             {
                 NudGain.lmValueChaned -= EQValueChanged;
                 NudGain.currIndex = SliderGain.currIndex;
                 NudGain.lmValueChaned += EQValueChanged;
             }
-            else if (sender == NudGain as object)
+            else if (sender == NudGain)
             {
                 SliderGain.ValueChanged -= EQValueChanged;
                 SliderGain.currIndex = NudGain.currIndex;
@@ -332,7 +332,7 @@ namespace renbeRen.solvaTor
             {
                 // The value is constrained to the range 0 to maxFreqIndex before it reaches the
                 // box. The other setters use their own maximums.
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxFreqIndex);
+                value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxFreqIndex);
                 NudFreq.currIndex = value;
             }
         }
@@ -345,7 +345,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxGainIndex);
+                value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxGainIndex);
                 NudGain.currIndex = value;
                 // Setting gain updates both the spin box and the slider, with handlers attached.
                 SliderGain.currIndex = value;
@@ -360,7 +360,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
+                value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxQValueIndex);
                 NudQValue.currIndex = value;
             }
         }
@@ -373,7 +373,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
+                value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxSValueIndex);
                 NudSValue.currIndex = value;
             }
         }
@@ -408,12 +408,12 @@ namespace renbeRen.solvaTor
                 }
                 if (EQ.type != lmEQType.Peaking)
                 {
-                    value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
+                    value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxSValueIndex);
                     NudSValue.currIndex = value;
                 }
                 else
                 {
-                    value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
+                    value = norviNo.norviNo.ConstrainValue(value, 0, lmEQBaseData.maxQValueIndex);
                     NudQValue.currIndex = value;
                 }
             }

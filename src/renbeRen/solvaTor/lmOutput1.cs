@@ -93,7 +93,7 @@ namespace renbeRen.solvaTor
             Int16 val = args._value;
             if (Object.Equals(sender, lmSliderPNP1))
             {
-                _output.musicLevel = (Int16)val;
+                _output.musicLevel = val;
             }
             else if (Object.Equals(sender, lmSliderPNP2))
             {

@@ -101,7 +101,7 @@ namespace renbeRen.solvaTor
                 // stored.
                 if (startValue > system.musicMaxVolume)
                 {
-                    lmSliderVol1.Value = (short)system.musicMaxVolume;
+                    lmSliderVol1.Value = system.musicMaxVolume;
                 }
                 else system.musicStartVolume = startValue;
             }
@@ -109,7 +109,7 @@ namespace renbeRen.solvaTor
             {
                 if (startValue > system.micMaxVolume)
                 {
-                    lmSliderVol3.Value = (short)system.micMaxVolume;
+                    lmSliderVol3.Value = system.micMaxVolume;
                 }
                 else system.micStartVolume = startValue;
             }
@@ -117,7 +117,7 @@ namespace renbeRen.solvaTor
             {
                 if (startValue > system.effectMaxVolume)
                 {
-                    lmSliderVol5.Value = (short)system.effectMaxVolume;
+                    lmSliderVol5.Value = system.effectMaxVolume;
                 }
                 else system.effectStartVolume = startValue;
             }
@@ -132,20 +132,20 @@ namespace renbeRen.solvaTor
             // slider if one is bound, and to the stored limit.
             if (sender.Equals(lmSliderVol2.lmHSlider))
             {
-                lmSliderVol1.UpperLimit = (short)maxValue;
-                if (_musicVolume != null) _musicVolume.UpperLimit = (short)maxValue;
+                lmSliderVol1.UpperLimit = maxValue;
+                if (_musicVolume != null) _musicVolume.UpperLimit = maxValue;
                 system.musicMaxVolume = maxValue;
             }
             else if (sender.Equals(lmSliderVol4.lmHSlider))
             {
-                lmSliderVol3.UpperLimit = (short)maxValue;
-                if (_micVolume != null) _micVolume.UpperLimit = (short)maxValue;
+                lmSliderVol3.UpperLimit = maxValue;
+                if (_micVolume != null) _micVolume.UpperLimit = maxValue;
                 system.micMaxVolume = maxValue;
             }
             else if (sender.Equals(lmSliderVol6.lmHSlider))
             {
-                lmSliderVol5.UpperLimit = (short)maxValue;
-                if (_effectVolume != null) _effectVolume.UpperLimit = (short)maxValue;
+                lmSliderVol5.UpperLimit = maxValue;
+                if (_effectVolume != null) _effectVolume.UpperLimit = maxValue;
                 system.effectMaxVolume = maxValue;
             }
 
@@ -158,15 +158,15 @@ namespace renbeRen.solvaTor
             RemoveEvnet();
             // Limits and UpperLimits are set before the start values, so each start value meets
             // its own stored limit rather than the previous one.
-            lmSliderVol2.Value = (short)system.musicMaxVolume;
-            lmSliderVol4.Value = (short)system.micMaxVolume;
-            lmSliderVol6.Value = (short)system.effectMaxVolume;
-            lmSliderVol1.UpperLimit = (short)system.musicMaxVolume;
-            lmSliderVol3.UpperLimit = (short)system.micMaxVolume;
-            lmSliderVol5.UpperLimit = (short)system.effectMaxVolume;
-            lmSliderVol1.Value = (short)system.musicStartVolume;
-            lmSliderVol3.Value = (short)system.micStartVolume;
-            lmSliderVol5.Value = (short)system.effectStartVolume;
+            lmSliderVol2.Value = system.musicMaxVolume;
+            lmSliderVol4.Value = system.micMaxVolume;
+            lmSliderVol6.Value = system.effectMaxVolume;
+            lmSliderVol1.UpperLimit = system.musicMaxVolume;
+            lmSliderVol3.UpperLimit = system.micMaxVolume;
+            lmSliderVol5.UpperLimit = system.effectMaxVolume;
+            lmSliderVol1.Value = system.musicStartVolume;
+            lmSliderVol3.Value = system.micStartVolume;
+            lmSliderVol5.Value = system.effectStartVolume;
             RegisterEvent();
         }
         #endregion

@@ -352,7 +352,7 @@ namespace renbeRen.solvaTor.Controls {
         }
 
         protected override int UpperBound {
-            get { return Math.Min(Maximum, (int)_upperLimit); }
+            get { return Math.Min(Maximum, _upperLimit); }
         }
 
         protected override Image BackImage {
