@@ -164,13 +164,13 @@ namespace renbeRen.solvaTor
             }
             if (object.Equals(sender, this.comboBox1))
             {
-                this.lmSliderFreq2.Enabled = cb.SelectedIndex >= 3;
+                this.lmSliderFreq2.Enabled = cb.SelectedIndex >= (int)lmFMode.Variable12dB;
                 this.activeFilterIndex = 0;
                 this._output.hpfType = (lmFMode)cb.SelectedValue;
             }
             else
             {
-                this.lmSliderFreq4.Enabled = cb.SelectedIndex >= 3;
+                this.lmSliderFreq4.Enabled = cb.SelectedIndex >= (int)lmFMode.Variable12dB;
                 this.activeFilterIndex = 1;
                 this._output.lpfType = (lmFMode)cb.SelectedValue;
             }
@@ -187,14 +187,14 @@ namespace renbeRen.solvaTor
             this.lmSliderFreq2.currIndex = this._output.hpfQ;
             this.comboBox1.SelectedIndexChanged -= this.comboBox_SelectedIndexChanged;
             this.comboBox1.SelectedIndex = (int)this._output.hpfType;
-            this.lmSliderFreq2.Enabled = this.comboBox1.SelectedIndex >= 3;
+            this.lmSliderFreq2.Enabled = this.comboBox1.SelectedIndex >= (int)lmFMode.Variable12dB;
             this.comboBox1.SelectedIndexChanged += this.comboBox_SelectedIndexChanged;
 
             this.lmSliderFreq3.currIndex = this._output.lpfFreq;
             this.lmSliderFreq4.currIndex = this._output.lpfQ;
             this.comboBox2.SelectedIndexChanged -= this.comboBox_SelectedIndexChanged;
             this.comboBox2.SelectedIndex = (int)this._output.lpfType;
-            this.lmSliderFreq4.Enabled = this.comboBox2.SelectedIndex >= 3;
+            this.lmSliderFreq4.Enabled = this.comboBox2.SelectedIndex >= (int)lmFMode.Variable12dB;
             this.comboBox2.SelectedIndexChanged += this.comboBox_SelectedIndexChanged;
         }
 

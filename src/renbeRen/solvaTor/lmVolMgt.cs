@@ -45,12 +45,12 @@ namespace renbeRen.solvaTor
         {
             // Music and microphone sliders share one maximum and the effect pair gets a smaller
             // one; these ranges are applied on Load, not in the constructor.
-            lmSliderVol1.lmHSlider.Maximum = 82;
-            lmSliderVol2.lmHSlider.Maximum = 82;
-            lmSliderVol3.lmHSlider.Maximum = 82;
-            lmSliderVol4.lmHSlider.Maximum = 82;
-            lmSliderVol5.lmHSlider.Maximum = 70;
-            lmSliderVol6.lmHSlider.Maximum = 70;
+            lmSliderVol1.lmHSlider.Maximum = lmSystemModule.MUSIC_MAX_VOLUME;
+            lmSliderVol2.lmHSlider.Maximum = lmSystemModule.MUSIC_MAX_VOLUME;
+            lmSliderVol3.lmHSlider.Maximum = lmSystemModule.MIC_MAX_VOLUME;
+            lmSliderVol4.lmHSlider.Maximum = lmSystemModule.MIC_MAX_VOLUME;
+            lmSliderVol5.lmHSlider.Maximum = lmSystemModule.EFFECT_MAX_VOLUME;
+            lmSliderVol6.lmHSlider.Maximum = lmSystemModule.EFFECT_MAX_VOLUME;
         }
 
         public void BindingVolumes(lmSliderSysVolume music, lmSliderSysVolume mic, lmSliderSysVolume effect)
