@@ -214,20 +214,19 @@ namespace renbeRen.solvaTor
         /// </summary>
         private void buttonClick(object sender, EventArgs e)
         {
-            Object objRadioButton = sender;
             EQOptionEventArgs arg = new EQOptionEventArgs(lmEQOptions.EQReset);
-            if (objRadioButton.Equals(this.buttonEQReset))
+            if (sender.Equals(this.buttonEQReset))
             {
                 arg.option = lmEQOptions.EQReset;
             }
-            else if (objRadioButton.Equals(this.checkBoxEQPass))
+            else if (sender.Equals(this.checkBoxEQPass))
             {
                 this.checkBoxEQPass.Checked = !this.checkBoxEQPass.Checked;
                 arg.option = lmEQOptions.EQPass;
                 isPass = this.checkBoxEQPass.Checked;
 
             }
-            else if (objRadioButton.Equals(this.radioButtonManual))
+            else if (sender.Equals(this.radioButtonManual))
             {
                 arg.option = lmEQOptions.Manual;
                 if (workMode == renleTec.lmWorkMode.Manual)
@@ -236,7 +235,7 @@ namespace renbeRen.solvaTor
                 }
                 workMode = renleTec.lmWorkMode.Manual;
             }
-            else if (objRadioButton.Equals(this.radioButtonAuto))
+            else if (sender.Equals(this.radioButtonAuto))
             {
                 arg.option = lmEQOptions.Auto;
                 if (workMode == renleTec.lmWorkMode.Auto)
@@ -245,7 +244,7 @@ namespace renbeRen.solvaTor
                 }
                 workMode = renleTec.lmWorkMode.Auto;
             }
-            else if (objRadioButton.Equals(this.radioButtonSing))
+            else if (sender.Equals(this.radioButtonSing))
             {
                 arg.option = lmEQOptions.Sing;
                 if (workSelect == renleTec.lmWorkSelect.Sing)
@@ -254,7 +253,7 @@ namespace renbeRen.solvaTor
                 }
                 workSelect = renleTec.lmWorkSelect.Sing;
             }
-            else if (objRadioButton.Equals(this.radioButtonDisco))
+            else if (sender.Equals(this.radioButtonDisco))
             {
                 arg.option = lmEQOptions.Disco;
                 if (workSelect == renleTec.lmWorkSelect.Disco)
@@ -272,7 +271,7 @@ namespace renbeRen.solvaTor
 
         public void LoadLanguage()
         {
-            renleTec.lmConfig lmconfig = renleTec.lmConfig.GetInstance();
+            renleTec.lmConfig.GetInstance();
         }
 
     }
