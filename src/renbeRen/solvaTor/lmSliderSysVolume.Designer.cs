@@ -51,7 +51,7 @@ namespace renbeRen.solvaTor
             this.Controls.Add(this.lmHSlider);
             this.Name = "lmSliderSysVolume";
             this.Size = new System.Drawing.Size(204, 24);
-            this.Load += new System.EventHandler(this.lmSliderVol_Load);
+            this.Load += new System.EventHandler(this.lmSliderSysVolume_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -15,7 +15,7 @@ namespace renbeRen.solvaTor
         {
             this.InitializeComponent();
         }
-        private void lmSliderVol_Load(object sender, EventArgs e)
+        private void lmSliderSysVolume_Load(object sender, EventArgs e)
         {
             lmHSlider.Minimum = minVolume;
             lmHSlider.Maximum = maxVolume;
