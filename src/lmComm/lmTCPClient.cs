@@ -18,13 +18,10 @@ namespace lmComm
 
         public static IPAddress remoteIpAddress;
         public static int remotePort;
-        public byte[] redvBuffer = new byte[RECV_BUFFER_SIZE];
+        public byte[] recvBuffer = new byte[RECV_BUFFER_SIZE];
 
         static lmTCPClient()
         {
-            remoteIpAddress = null;
-            remotePort = DEF_REMOTE_PORT;
-
             remoteIpAddress = IPAddress.Parse(DEF_REMOTE_IPADDRESS);
             remotePort = DEF_REMOTE_PORT;
         }
@@ -125,10 +122,10 @@ namespace lmComm
 
         private void ConnectCallback(IAsyncResult iar)
         {
-            TcpClient client1 = (TcpClient)iar.AsyncState;
+            TcpClient client = (TcpClient)iar.AsyncState;
             try
             {
-                if (client1.Client != null && client1.Client.Connected)
+                if (client.Client != null && client.Client.Connected)
                 {
                     tcpClient.EndConnect(iar);
                     StartReceive();
@@ -147,7 +144,7 @@ namespace lmComm
         {
             try
             {
-                tcpClient.Client.BeginReceive(redvBuffer, 0, RECV_BUFFER_SIZE, SocketFlags.None,
+                tcpClient.Client.BeginReceive(recvBuffer, 0, RECV_BUFFER_SIZE, SocketFlags.None,
                         new AsyncCallback(ReceiveCallback), tcpClient);
             }
             catch (Exception e)
@@ -176,13 +173,13 @@ namespace lmComm
             {
                 byte[] recvData = new byte[recvLen];
 
-                Array.Copy(redvBuffer, recvData, recvLen);
+                Array.Copy(recvBuffer, recvData, recvLen);
 
                 AppendRecvData(recvData);
 
                 try
                 {
-                    tcpClient.Client.BeginReceive(redvBuffer, 0, RECV_BUFFER_SIZE, SocketFlags.None,
+                    tcpClient.Client.BeginReceive(recvBuffer, 0, RECV_BUFFER_SIZE, SocketFlags.None,
                                 new AsyncCallback(ReceiveCallback), tcpClient);
                 }
                 catch 
