@@ -12,8 +12,8 @@ namespace lmComm
         private static readonly lmCommService _instance = new lmCommService();
 
         private const int ConnectDeviceWaitTime = 1000;                         //连接设备等待回应时间
-        private const int LoadNonSysteModuleWaitTime = 2000;                   //加载非系统模块数据等待回应时间
-        private const int WriteNonSysteModuleWaitTime = 2000;                  //写入非系统模块数据等待回应时间
+        private const int LoadNonSystemModuleWaitTime = 2000;                   //加载非系统模块数据等待回应时间
+        private const int WriteNonSystemModuleWaitTime = 2000;                  //写入非系统模块数据等待回应时间
         private const int LoadSystemModuleDataWaitTime = 1000;                  //导入系统模块数据等待回应时间
         private const int WriteSystemModuleDataWaitTime = 1000;                 //写入系统模块数据等待回应时间
         private const int LoadDeviceModeWaitTime = 1000;                        //调用模式等待回应时间
@@ -222,7 +222,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eq), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eq));
             }
         }
 
@@ -237,7 +237,7 @@ namespace lmComm
             {
                 for (int i = 0; i < eqs.Length; i++)
                 {
-                    commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eqs[i]), 100);
+                    commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eqs[i]));
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEQIsPass(moduleIndex, isPass), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEQIsPass(moduleIndex, isPass));
             }
         }
 
@@ -264,7 +264,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMusicParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMusicParam(param, value));
             }
         }
 
@@ -277,7 +277,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMICParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMICParam(param, value));
             }
         }
 
@@ -290,7 +290,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMICBParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMICBParam(param, value));
             }
         }
 
@@ -304,7 +304,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDEQIsPass(moduleIndex, eqIndex, isPass), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDEQIsPass(moduleIndex, eqIndex, isPass));
             }
         }
 
@@ -318,7 +318,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDEQParam(moduleIndex, deq, param), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDEQParam(moduleIndex, deq, param));
             }
         }
 
@@ -331,7 +331,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEchoEffect(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEchoEffect(param, value));
             }
         }
 
@@ -344,7 +344,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteReverbEffect(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteReverbEffect(param, value));
             }
         }
 
@@ -355,7 +355,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteOutputBase(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteOutputBase(moduleIndex, param, value));
             }
         }
 
@@ -366,7 +366,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteOutput(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteOutput(moduleIndex, param, value));
             }
         }
 
@@ -377,7 +377,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteAUX(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteAUX(moduleIndex, param, value));
             }
         }
 
@@ -390,7 +390,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteSystemModule(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteSystemModule(param, value));
             }
         }
 
@@ -401,7 +401,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDeviceMode(modeIndex, modeName), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDeviceMode(modeIndex, modeName));
             }
         }
 
@@ -414,7 +414,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteSystemPasswordModule(param, password), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteSystemPasswordModule(param, password));
             }
         }
 
@@ -538,7 +538,7 @@ namespace lmComm
         private bool WriteAllModuleData()
         {
             //写入非系统模块数据
-            if (!WriteNonSysteModuleData())
+            if (!WriteNonSystemModuleData())
             {
                 return false;
             }
@@ -595,7 +595,7 @@ namespace lmComm
         /// 写入非系统模块
         /// </summary>
         /// <returns></returns>
-        private bool WriteNonSysteModuleData()
+        private bool WriteNonSystemModuleData()
         {
             lmModules modules = lmModules.GetInstance();
             foreach (int moduleIndex in modules.nonSystemModules)
@@ -603,7 +603,7 @@ namespace lmComm
                 //读取模块数据
                 commEntity.ClearRecvBuffer();
                 byte[] cmd = lmCommProtocol.GetWriteModuleCmd(moduleIndex);
-                commEntity.SendWait(cmd, WriteNonSysteModuleWaitTime);
+                commEntity.SendWait(cmd, WriteNonSystemModuleWaitTime);
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
@@ -624,13 +624,13 @@ namespace lmComm
         /// 读取非系统模块
         /// </summary>
         /// <returns></returns>
-        private bool LoadNonSysteModuleData()
+        private bool LoadNonSystemModuleData()
         {
             foreach (int moduleIndex in lmModules.GetInstance().nonSystemModules)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadModuleCmd(moduleIndex);
-                commEntity.SendWait(cmd, LoadNonSysteModuleWaitTime);
+                commEntity.SendWait(cmd, LoadNonSystemModuleWaitTime);
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, moduleDataBuffer);
@@ -656,7 +656,7 @@ namespace lmComm
         private bool LoadAllNonDeviceModeData()
         {
             //导入非系统模块数据
-            if (!LoadNonSysteModuleData())
+            if (!LoadNonSystemModuleData())
             {
                 return false;
             }
@@ -677,7 +677,7 @@ namespace lmComm
         private bool LoadAllModuleData()
         {
             //导入非系统模块数据
-            if (!LoadNonSysteModuleData())
+            if (!LoadNonSystemModuleData())
             {
                 return false;
             }
@@ -832,13 +832,13 @@ namespace lmComm
         /// <returns></returns>
         private bool LoadDeviceModeName()
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < lmSystemModule.DEVICE_MODE_NUMBER; ++i)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadDeviceModeName((byte)i);
                 commEntity.SendWait(cmd, LoadSystemModuleDataWaitTime);
                 //检测数据是否可靠
-                if (lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, systemDataBuffer) && systemDataBuffer[2] == 24)//24为字符串长度
+                if (lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, systemDataBuffer) && systemDataBuffer[2] == lmCommProtocol.ModeNameLength)
                 {
                     OutputInfo(string.Format("{0}{1} {2} {3}.", resource._strDict["Read"], resource._strDict["DeviceMode"], i + 1, resource._strDict["Data"]));
                     //解析模块数据
@@ -889,7 +889,7 @@ namespace lmComm
             StopOnline();
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetOffline(), 100);
+                commEntity.SendWait(lmCommProtocol.GetOffline());
                 lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
                 isConnected = false;
             }
@@ -907,7 +907,7 @@ namespace lmComm
             //创建一个新的TCP
             commEntity = new lmTCPClient();
             string strError = string.Empty;
-            string deviceName = string.Format("TCP(IP:{0}, Port:{1})", lmTCPClient.remoteIpAddress.ToString(), lmTCPClient.remotePort);
+            string deviceName = string.Format("TCP(IP:{0}, Port:{1})", lmTCPClient.remoteIpAddress, lmTCPClient.remotePort);
             string tip = String.Format(resource._strDict["TryConnect"], deviceName);
             OutputInfo(tip);
 
