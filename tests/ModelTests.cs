@@ -65,11 +65,11 @@ namespace renbeRen.Tests
             Assert.Equal(texts[evteRia.FileIsNotExist], error);
 
             lmDataStorage.Save(path);
-            File.WriteAllText(path, File.ReadAllText(path).Replace("modle=\"" + lmModules.modle, "modle=\"other"));
+            File.WriteAllText(path, File.ReadAllText(path).Replace("modle=\"" + lmModules.model, "modle=\"other"));
             Assert.False(lmDataStorage.Load(path, out error));
             Assert.Equal(texts[evteRia.FileInconsistent], error);
 
-            File.WriteAllText(path, "<lmData modle=\"" + lmModules.modle + "\"><module index=\"0\" data=\"AAEC\"/></lmData>");
+            File.WriteAllText(path, "<lmData modle=\"" + lmModules.model + "\"><module index=\"0\" data=\"AAEC\"/></lmData>");
             Assert.False(lmDataStorage.Load(path, out error));
             Assert.StartsWith(texts[evteRia.LoadFileException], error);
             File.Delete(path);

@@ -35,7 +35,7 @@ namespace lmComm
             keyboardLockPassword,
             authorityUser,
             autoLockKeyboard,
-            enableRomote,
+            enableRemote,
             deviceModeSave,
             deviceModeCall,
             deviceId
@@ -514,7 +514,7 @@ namespace lmComm
                 case lmSystemParam.keyboardLockPassword: s._keyboardLockPassword = data; break;
                 case lmSystemParam.authorityUser: s._user = lmSystemModule.short2User(v); break;
                 case lmSystemParam.autoLockKeyboard: s._isAutoLockKeyboard = v != 0; break;
-                case lmSystemParam.enableRomote: s._isEnableRemote = v != 0; break;
+                case lmSystemParam.enableRemote: s._isEnableRemote = v != 0; break;
                 case lmSystemParam.deviceModeSave: s.deviceModeSave_ = v; break;
                 case lmSystemParam.deviceModeCall: s.deviceModeCall_ = v; break;
                 case lmSystemParam.deviceId: s._deviceId = data; break;
@@ -544,7 +544,7 @@ namespace lmComm
                 case lmSystemParam.keyboardLockPassword: return s._keyboardLockPassword;
                 case lmSystemParam.authorityUser: return ShortBytes(lmSystemModule.lmUser2Short(s._user));
                 case lmSystemParam.autoLockKeyboard: return ShortBytes(s._isAutoLockKeyboard ? 1 : 0);
-                case lmSystemParam.enableRomote: return ShortBytes(s._isEnableRemote ? 1 : 0);
+                case lmSystemParam.enableRemote: return ShortBytes(s._isEnableRemote ? 1 : 0);
                 case lmSystemParam.deviceModeSave: return ShortBytes(s._deviceModeSave);
                 case lmSystemParam.deviceModeCall: return ShortBytes(s._deviceModeCall);
             }

@@ -791,7 +791,7 @@ namespace lmComm
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.keyboardLockPassword,resource._strDict["KeyLockPassword"]),//按键锁定密码
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.authorityUser,resource._strDict["SystemUser"]),//当前系统用户
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.autoLockKeyboard,resource._strDict["AutoLockKeyControl"]),//自动锁定功能
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.enableRomote,resource._strDict["EnableRemote"]),//使能远程遥控器
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.enableRemote,resource._strDict["EnableRemote"]),//使能远程遥控器
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceModeSave,resource._strDict["SaveDeviceMode"]),//保存模式
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceModeCall,resource._strDict["CallDeviceMode"]),//调用模式
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceId,resource._strDict["DeviceID"]),//设备ID编号

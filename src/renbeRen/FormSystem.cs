@@ -177,7 +177,7 @@ namespace renbeRen
             if ((deviceModeIndex >= 0) && (deviceModeIndex < 9))
             { 
                 //修改模式名称
-                this.textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
+                this.textBox5.Text = system.GetDeviceModeName(deviceModeIndex).Trim();
             }
         }
 
@@ -638,7 +638,7 @@ namespace renbeRen
         private void CallMode()
         {
             short index = (short)comboBox1.SelectedIndex;
-            string deviceModeName = system.GetDeviceModeNmae(index);
+            string deviceModeName = system.GetDeviceModeName(index);
             string strMessage = string.Format("{0} {1}{2}:{3} ?", resource._strDict["IsSwitchMode"], resource._strDict["DeviceMode"], index + 1, deviceModeName.Trim());
             DialogResult result = MessageBox.Show(strMessage,
                                   resource._strDict["Ask"], //title
@@ -691,7 +691,7 @@ namespace renbeRen
             comboBox1.Items[i] = (i + 1).ToString() + "-" + modeName;
             this.textBox5.Text = modeName;
             //保存模式名称并更新Mode Combobox
-            system.SetDeviceModeNmae((short)i, modeName);
+            system.SetDeviceModeName((short)i, modeName);
         }
         #region 音量管理
         /// <summary>
@@ -725,7 +725,7 @@ namespace renbeRen
                 {
                     path = AppDomain.CurrentDomain.BaseDirectory;
                 }
-                string defaultPath = path + "Mode\\" + lmModules.modle + "\\";
+                string defaultPath = path + "Mode\\" + lmModules.model + "\\";
                 try
                 {
                     if (!System.IO.Directory.Exists(defaultPath))

@@ -22,7 +22,7 @@ namespace renleTec
             lmModules modules = lmModules.GetInstance();
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("lmData");
-            root.SetAttribute("modle", lmModules.modle);
+            root.SetAttribute("modle", lmModules.model);
             doc.AppendChild(root);
             foreach (int i in modules.nonSystemModules)
             {
@@ -61,7 +61,7 @@ namespace renleTec
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
-                if (doc.DocumentElement.GetAttribute("modle") != lmModules.modle)
+                if (doc.DocumentElement.GetAttribute("modle") != lmModules.model)
                 {
                     error = resource._strDict[evteRia.FileInconsistent];
                     return false;

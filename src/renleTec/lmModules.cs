@@ -22,7 +22,7 @@ namespace renleTec
         /// <summary>
         /// The device model; backup files carry it and sit in a folder of this name.
         /// </summary>
-        public static string modle = "AudioProcessor";
+        public static string model = "AudioProcessor";
 
         public readonly int[] nonSystemModules = { MusicIndex, MICIndex, MICBIndex, EchoIndex, ReverbIndex, MainOutputIndex, AUX1Index, AUX2Index, SurOutputIndex };
 

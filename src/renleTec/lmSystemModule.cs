@@ -26,7 +26,7 @@ namespace renleTec
         /// </summary>
         public const int DEVICE_MODE_NUMBER = 9;
         /// <summary>
-        /// Longest mode name kept; SetDeviceModeNmae cuts anything longer to this many characters.
+        /// Longest mode name kept; SetDeviceModeName cuts anything longer to this many characters.
         /// </summary>
         public const int deviceModeNameLength = 20;
         /// <summary>
@@ -96,7 +96,7 @@ namespace renleTec
         public short _effectVolume;
 
         /// <summary>
-        /// The loop fills every name before anything can read it, so GetDeviceModeNmae returns an
+        /// The loop fills every name before anything can read it, so GetDeviceModeName returns an
         /// empty string rather than null for modes never named. Passwords are written straight into
         /// the fields, so no password message is sent to the device here.
         /// </summary>
@@ -151,7 +151,7 @@ namespace renleTec
         /// 25-character name is cut to its first 20 characters before it is stored and passed to
         /// UpdateDeviceMode, so the stored and sent names match.
         /// </summary>
-        public void SetDeviceModeNmae(short modeIndex, string name)
+        public void SetDeviceModeName(short modeIndex, string name)
         {
             if ((modeIndex >= 0) && (modeIndex < 9))
             {
@@ -168,7 +168,7 @@ namespace renleTec
         /// Returns the stored name, or an empty string for an index outside 0 to 8, so callers need
         /// no range check.
         /// </summary>
-        public string GetDeviceModeNmae(short modeIndex)
+        public string GetDeviceModeName(short modeIndex)
         {
             if ((modeIndex >= 0) && (modeIndex < 9))
             {
@@ -623,7 +623,7 @@ namespace renleTec
             set
             {
                 this._isEnableRemote = value;
-                this.commSvc.UpdateSystem(lmCommProtocol.lmSystemParam.enableRomote, value ? ((short) 1) : ((short) 0));
+                this.commSvc.UpdateSystem(lmCommProtocol.lmSystemParam.enableRemote, value ? ((short) 1) : ((short) 0));
             }
         }
 
