@@ -20,9 +20,8 @@ namespace renleTec
     {
         #region 常量
         /// <summary>
-        /// Count of stored device modes. The mode-name array, the index checks in the name
-        /// accessors and the 0 to 8 bound of the mode setters all repeat this count as literals
-        /// rather than using the constant.
+        /// Count of stored device modes: the slots of the mode-name array and the index checks
+        /// in the name accessors; the mode setters bound an index to 0 to 8.
         /// </summary>
         public const int DEVICE_MODE_NUMBER = 9;
         /// <summary>
@@ -58,7 +57,7 @@ namespace renleTec
         /// One name per device mode, indexed 0 to 8; the constructor puts an empty string in every
         /// slot.
         /// </summary>
-        public string[] _deviceModeNames = new string[9];
+        public string[] _deviceModeNames = new string[DEVICE_MODE_NUMBER];
         /// <summary>
         /// Mode indices; their underscore setters pass them through ConstrainValue with bounds 0
         /// and 8.
@@ -70,23 +69,23 @@ namespace renleTec
         /// The arrays allocated here are replaced in the constructor by the arrays
         /// lmPassword2Binary returns.
         /// </summary>
-        public byte[] _systemAuthorityPassword = new byte[6];
-        public byte[] _keyboardLockPassword = new byte[4];
+        public byte[] _systemAuthorityPassword = new byte[SystemAuthorityPasswordLength];
+        public byte[] _keyboardLockPassword = new byte[KeyLockPasswordLength];
         /// <summary>
         /// Start, maximum and current volume for each channel; ConstraintParam checks start and
         /// current against the channel's maximum.
         /// </summary>
         public short _musicStartVolume;
-        public short _musicMaxVolume = 0x52;
+        public short _musicMaxVolume = MUSIC_MAX_VOLUME;
         public short _micStartVolume;
-        public short _micMaxVolume = 0x52;
+        public short _micMaxVolume = MIC_MAX_VOLUME;
         public short _effectStartVolume;
-        public short _effectMaxVolume = 70;
+        public short _effectMaxVolume = EFFECT_MAX_VOLUME;
         /// <summary>
         /// Exposed read-only through deviceId, but the getter returns this same array, so callers
         /// can change its contents.
         /// </summary>
-        public byte[] _deviceId = new byte[4];
+        public byte[] _deviceId = new byte[deviceIdLength];
         public lmUser _user;
         public bool _isAutoLockKeyboard;
         public lmMusicInputPort _musicInputPort;
@@ -106,11 +105,8 @@ namespace renleTec
             {
                 this._deviceModeNames[i] = string.Empty;
             }
-            byte[] bytes = lmCommProtocol.lmPassword2Binary(DefSystemAuthorityPassword);
-            this._systemAuthorityPassword = bytes;
-
-            byte[] lockbytes = lmCommProtocol.lmPassword2Binary(DefKeyLockPassword);
-            this._keyboardLockPassword = lockbytes;
+            this._systemAuthorityPassword = lmCommProtocol.lmPassword2Binary(DefSystemAuthorityPassword);
+            this._keyboardLockPassword = lmCommProtocol.lmPassword2Binary(DefKeyLockPassword);
         }
 
         /// <summary>
@@ -121,15 +117,15 @@ namespace renleTec
         /// </summary>
         public void ConstraintParam()
         {
-            this._musicMaxVolume = norviNo.norviNo.ConstrainValue(this._musicMaxVolume, (short) 0, (short) 0x52);
-            this._micMaxVolume = norviNo.norviNo.ConstrainValue(this._micMaxVolume, (short) 0, (short) 0x52);
-            this._effectMaxVolume = norviNo.norviNo.ConstrainValue(this._effectMaxVolume, (short) 0, (short) 70);
-            this._musicStartVolume = norviNo.norviNo.ConstrainValue(this._musicStartVolume, (short) 0, this._musicMaxVolume);
-            this._micStartVolume = norviNo.norviNo.ConstrainValue(this._micStartVolume, (short) 0, this._micMaxVolume);
-            this._effectStartVolume = norviNo.norviNo.ConstrainValue(this._effectStartVolume, (short) 0, this._effectMaxVolume);
-            this._musicVolume = norviNo.norviNo.ConstrainValue(this._musicVolume, (short) 0, this._musicMaxVolume);
-            this._micVolume = norviNo.norviNo.ConstrainValue(this._micVolume, (short) 0, this._micMaxVolume);
-            this._effectVolume = norviNo.norviNo.ConstrainValue(this._effectVolume, (short) 0, this._effectMaxVolume);
+            this._musicMaxVolume = norviNo.norviNo.ConstrainValue(this._musicMaxVolume, 0, MUSIC_MAX_VOLUME);
+            this._micMaxVolume = norviNo.norviNo.ConstrainValue(this._micMaxVolume, 0, MIC_MAX_VOLUME);
+            this._effectMaxVolume = norviNo.norviNo.ConstrainValue(this._effectMaxVolume, 0, EFFECT_MAX_VOLUME);
+            this._musicStartVolume = norviNo.norviNo.ConstrainValue(this._musicStartVolume, 0, this._musicMaxVolume);
+            this._micStartVolume = norviNo.norviNo.ConstrainValue(this._micStartVolume, 0, this._micMaxVolume);
+            this._effectStartVolume = norviNo.norviNo.ConstrainValue(this._effectStartVolume, 0, this._effectMaxVolume);
+            this._musicVolume = norviNo.norviNo.ConstrainValue(this._musicVolume, 0, this._musicMaxVolume);
+            this._micVolume = norviNo.norviNo.ConstrainValue(this._micVolume, 0, this._micMaxVolume);
+            this._effectVolume = norviNo.norviNo.ConstrainValue(this._effectVolume, 0, this._effectMaxVolume);
         }
 
         /// <summary>
@@ -153,11 +149,11 @@ namespace renleTec
         /// </summary>
         public void SetDeviceModeName(short modeIndex, string name)
         {
-            if ((modeIndex >= 0) && (modeIndex < 9))
+            if ((modeIndex >= 0) && (modeIndex < DEVICE_MODE_NUMBER))
             {
-                if (name.Length > 20)
+                if (name.Length > deviceModeNameLength)
                 {
-                    name = name.Substring(0, 20);
+                    name = name.Substring(0, deviceModeNameLength);
                 }
                 this._deviceModeNames[modeIndex] = name;
                 this.commSvc.UpdateDeviceMode(modeIndex, name);
@@ -170,7 +166,7 @@ namespace renleTec
         /// </summary>
         public string GetDeviceModeName(short modeIndex)
         {
-            if ((modeIndex >= 0) && (modeIndex < 9))
+            if ((modeIndex >= 0) && (modeIndex < DEVICE_MODE_NUMBER))
             {
                 return this._deviceModeNames[modeIndex];
             }
@@ -196,7 +192,7 @@ namespace renleTec
         /// </summary>
         public static lmMusicInputGain short2Gain(short gain)
         {
-            gain = norviNo.norviNo.ConstrainValue(gain, (short) 0, (short) 2);
+            gain = norviNo.norviNo.ConstrainValue(gain, 0, 2);
             switch (gain)
             {
                 case 0:
@@ -225,7 +221,7 @@ namespace renleTec
         /// </summary>
         public static lmMusicInputPort short2Port(short port)
         {
-            port = norviNo.norviNo.ConstrainValue(port, (short) 0, (short) 2);
+            port = norviNo.norviNo.ConstrainValue(port, 0, 2);
             switch (port)
             {
                 case 0:
@@ -278,7 +274,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicStartVolume = value;
             }
         }
@@ -287,7 +283,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicMaxVolume = value;
             }
         }
@@ -296,7 +292,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micStartVolume = value;
             }
         }
@@ -305,7 +301,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micMaxVolume = value;
             }
         }
@@ -314,7 +310,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 70);
+                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectStartVolume = value;
             }
         }
@@ -323,7 +319,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 70);
+                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectMaxVolume = value;
             }
         }
@@ -332,7 +328,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicVolume = value;
             }
         }
@@ -341,7 +337,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 0x52);
+                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micVolume = value;
             }
         }
@@ -350,7 +346,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 70);
+                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectVolume = value;
             }
         }
@@ -362,7 +358,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 8);
+                value = norviNo.norviNo.ConstrainValue(value, 0, 8);
                 this._deviceModeSave = value;
             }
         }
@@ -371,7 +367,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, (short) 0, (short) 8);
+                value = norviNo.norviNo.ConstrainValue(value, 0, 8);
                 this._deviceModeCall = value;
             }
         }
@@ -547,7 +543,7 @@ namespace renleTec
             }
             set
             {
-                if (value.Length == 6)
+                if (value.Length == SystemAuthorityPasswordLength)
                 {
                     this._systemAuthorityPassword = value;
                     this.commSvc.UpdateSystemPassword(lmCommProtocol.lmSystemParam.systemAuthorityPassword, value);
@@ -570,7 +566,7 @@ namespace renleTec
             }
             set
             {
-                if (value.Length == 4)
+                if (value.Length == KeyLockPasswordLength)
                 {
                     this._keyboardLockPassword = value;
                     this.commSvc.UpdateSystemPassword(lmCommProtocol.lmSystemParam.keyboardLockPassword, value);
