@@ -53,7 +53,7 @@ namespace renbeRen
         private void btnOK_Click(object sender, EventArgs e)
         {
             string newPassword = textBoxNew.Text;
-            if (!norviNo.norviNo.BinaryIsEqual(lmCommProtocol.lmPassword2Binary(textBoxOld.Text), currentPassword))
+            if (!norviNo.lmUtility.BinaryIsEqual(lmCommProtocol.lmPassword2Binary(textBoxOld.Text), currentPassword))
             {
                 ShowTip(resource._strDict[evteRia.OldPasswordIncorrect]);
                 textBoxOld.Focus();

@@ -142,7 +142,7 @@ namespace renbeRen
             RegisterRaidoCheckedChanged();
 
             //Device ID
-            this.textBox6.Text = norviNo.norviNo.ByteToHexStr(system._deviceId);
+            this.textBox6.Text = norviNo.lmUtility.ByteToHexStr(system._deviceId);
 
             if(isInitDeviceModeData)
             {
@@ -248,7 +248,7 @@ namespace renbeRen
             {
                 string s = this.textBox1.Text;
                 byte[] oldPassword = lmCommProtocol.lmPassword2Binary(s);
-                if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
+                if (norviNo.lmUtility.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
                 {
                     //允许输入新密码
                     this.textBox2.Enabled = true;
@@ -310,7 +310,7 @@ namespace renbeRen
             {
                 string s = this.textBox8.Text;
                 byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
-                if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
+                if (norviNo.lmUtility.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
                 {
                     //允许输入新密码
                     this.textBox9.Enabled = true;
@@ -516,7 +516,7 @@ namespace renbeRen
             }
             this.textBox7.Clear();
 
-            if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.keyboardLockPassword))
+            if (norviNo.lmUtility.BinaryIsEqual(inputPassword, system.keyboardLockPassword))
             {
                 if (this.SetKeyLockPasswordModeHandler != null)
                 {
@@ -551,7 +551,7 @@ namespace renbeRen
                 return false;
             }
             this.textBox4.Clear();
-            if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.systemAuthorityPassword))
+            if (norviNo.lmUtility.BinaryIsEqual(inputPassword, system.systemAuthorityPassword))
             {
                 this.rdoAdmin.Enabled = true;
                 return true;

@@ -42,7 +42,7 @@ namespace renleTec
 
             if (!LanguageList.Contains(_defaultLanguage))
             {
-                if (norviNo.norviNo.IsChineseSimple())
+                if (norviNo.lmUtility.IsChineseSimple())
                 {
                     _defaultLanguage = LanguageList[0];
                 }

@@ -117,15 +117,15 @@ namespace renleTec
         /// </summary>
         public void ConstraintParam()
         {
-            this._musicMaxVolume = norviNo.norviNo.ConstrainValue(this._musicMaxVolume, 0, MUSIC_MAX_VOLUME);
-            this._micMaxVolume = norviNo.norviNo.ConstrainValue(this._micMaxVolume, 0, MIC_MAX_VOLUME);
-            this._effectMaxVolume = norviNo.norviNo.ConstrainValue(this._effectMaxVolume, 0, EFFECT_MAX_VOLUME);
-            this._musicStartVolume = norviNo.norviNo.ConstrainValue(this._musicStartVolume, 0, this._musicMaxVolume);
-            this._micStartVolume = norviNo.norviNo.ConstrainValue(this._micStartVolume, 0, this._micMaxVolume);
-            this._effectStartVolume = norviNo.norviNo.ConstrainValue(this._effectStartVolume, 0, this._effectMaxVolume);
-            this._musicVolume = norviNo.norviNo.ConstrainValue(this._musicVolume, 0, this._musicMaxVolume);
-            this._micVolume = norviNo.norviNo.ConstrainValue(this._micVolume, 0, this._micMaxVolume);
-            this._effectVolume = norviNo.norviNo.ConstrainValue(this._effectVolume, 0, this._effectMaxVolume);
+            this._musicMaxVolume = norviNo.lmUtility.ConstrainValue(this._musicMaxVolume, 0, MUSIC_MAX_VOLUME);
+            this._micMaxVolume = norviNo.lmUtility.ConstrainValue(this._micMaxVolume, 0, MIC_MAX_VOLUME);
+            this._effectMaxVolume = norviNo.lmUtility.ConstrainValue(this._effectMaxVolume, 0, EFFECT_MAX_VOLUME);
+            this._musicStartVolume = norviNo.lmUtility.ConstrainValue(this._musicStartVolume, 0, this._musicMaxVolume);
+            this._micStartVolume = norviNo.lmUtility.ConstrainValue(this._micStartVolume, 0, this._micMaxVolume);
+            this._effectStartVolume = norviNo.lmUtility.ConstrainValue(this._effectStartVolume, 0, this._effectMaxVolume);
+            this._musicVolume = norviNo.lmUtility.ConstrainValue(this._musicVolume, 0, this._musicMaxVolume);
+            this._micVolume = norviNo.lmUtility.ConstrainValue(this._micVolume, 0, this._micMaxVolume);
+            this._effectVolume = norviNo.lmUtility.ConstrainValue(this._effectVolume, 0, this._effectMaxVolume);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace renleTec
         /// </summary>
         public static lmMusicInputGain short2Gain(short gain)
         {
-            gain = norviNo.norviNo.ConstrainValue(gain, 0, 2);
+            gain = norviNo.lmUtility.ConstrainValue(gain, 0, 2);
             switch (gain)
             {
                 case 0:
@@ -221,7 +221,7 @@ namespace renleTec
         /// </summary>
         public static lmMusicInputPort short2Port(short port)
         {
-            port = norviNo.norviNo.ConstrainValue(port, 0, 2);
+            port = norviNo.lmUtility.ConstrainValue(port, 0, 2);
             switch (port)
             {
                 case 0:
@@ -274,7 +274,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicStartVolume = value;
             }
         }
@@ -283,7 +283,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicMaxVolume = value;
             }
         }
@@ -292,7 +292,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micStartVolume = value;
             }
         }
@@ -301,7 +301,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micMaxVolume = value;
             }
         }
@@ -310,7 +310,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectStartVolume = value;
             }
         }
@@ -319,7 +319,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectMaxVolume = value;
             }
         }
@@ -328,7 +328,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MUSIC_MAX_VOLUME);
                 this._musicVolume = value;
             }
         }
@@ -337,7 +337,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, MIC_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, MIC_MAX_VOLUME);
                 this._micVolume = value;
             }
         }
@@ -346,7 +346,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, EFFECT_MAX_VOLUME);
                 this._effectVolume = value;
             }
         }
@@ -358,7 +358,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, 8);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, 8);
                 this._deviceModeSave = value;
             }
         }
@@ -367,7 +367,7 @@ namespace renleTec
         {
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, 8);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, 8);
                 this._deviceModeCall = value;
             }
         }

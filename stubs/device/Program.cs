@@ -127,11 +127,11 @@ namespace device
                     break;
                 case Cmd.ReadSystem:
                     answer = lmCommProtocol.GetSystemData((lmCommProtocol.lmSystemParam)param);
-                    Console.WriteLine("read system {0} = {1}", (lmCommProtocol.lmSystemParam)param, norviNo.norviNo.ByteToHexStr(answer));
+                    Console.WriteLine("read system {0} = {1}", (lmCommProtocol.lmSystemParam)param, norviNo.lmUtility.ByteToHexStr(answer));
                     break;
                 case Cmd.WriteSystem:
                     lmCommProtocol.SetSystemData((lmCommProtocol.lmSystemParam)param, data);
-                    Console.WriteLine("write system {0} = {1}", (lmCommProtocol.lmSystemParam)param, norviNo.norviNo.ByteToHexStr(data));
+                    Console.WriteLine("write system {0} = {1}", (lmCommProtocol.lmSystemParam)param, norviNo.lmUtility.ByteToHexStr(data));
                     break;
                 case Cmd.ReadModeName:
                     answer = lmCommProtocol.NameToBytes(modules.system._deviceModeNames[param]);

@@ -137,7 +137,7 @@ namespace renbeRen.AudioAnalysis
         }
         public static float CalcSignalScaleFromdB(short level, short base_level = 0)
         {
-            level = norviNo.norviNo.ConstrainValue(level, -96, 0);
+            level = norviNo.lmUtility.ConstrainValue(level, -96, 0);
             float scale = (float)Math.Pow(10, level / 20f);
             if (base_level != 0)
             {

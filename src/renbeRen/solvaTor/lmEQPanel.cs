@@ -444,7 +444,7 @@ namespace renbeRen.solvaTor
             {
                 short freqIndex = lmEQBaseData.FreqToIndex(CalcPanle2Freq(e.X));
                 float dB = EQ_MAX_GAIN - (e.Y - gapYTop) * (EQ_MAX_GAIN - EQ_MIN_GAIN) / (float)(Height - gapYTop - gapBottom);
-                short gainIndex = norviNo.norviNo.ConstrainValue((short)Math.Round((dB - lmEQBaseData.minGain) / lmEQBaseData.gainStep),
+                short gainIndex = norviNo.lmUtility.ConstrainValue((short)Math.Round((dB - lmEQBaseData.minGain) / lmEQBaseData.gainStep),
                     0, (short)lmEQBaseData.maxGainIndex);
                 if (freqIndex != dragEQ.freqIndex || gainIndex != dragEQ.gainIndex)
                 {
@@ -460,7 +460,7 @@ namespace renbeRen.solvaTor
             }
             else if (dragFilter != null)
             {
-                short freqIndex = norviNo.norviNo.ConstrainValue(lmEQBaseData.FreqToIndex(CalcPanle2Freq(e.X)), dragFilter.minIndex, dragFilter.maxIndex);
+                short freqIndex = norviNo.lmUtility.ConstrainValue(lmEQBaseData.FreqToIndex(CalcPanle2Freq(e.X)), dragFilter.minIndex, dragFilter.maxIndex);
                 if (freqIndex != dragFilter.point.EQ.freqIndex)
                 {
                     dragFilter.point.EQ.freqIndex = freqIndex;

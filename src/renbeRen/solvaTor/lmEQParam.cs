@@ -332,7 +332,7 @@ namespace renbeRen.solvaTor
             {
                 // The value is constrained to the range 0 to maxFreqIndex before it reaches the
                 // box. The other setters use their own maximums.
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxFreqIndex);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxFreqIndex);
                 NudFreq.currIndex = value;
             }
         }
@@ -345,7 +345,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxGainIndex);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxGainIndex);
                 NudGain.currIndex = value;
                 // Setting gain updates both the spin box and the slider, with handlers attached.
                 SliderGain.currIndex = value;
@@ -360,7 +360,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
                 NudQValue.currIndex = value;
             }
         }
@@ -373,7 +373,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
                 NudSValue.currIndex = value;
             }
         }
@@ -408,12 +408,12 @@ namespace renbeRen.solvaTor
                 }
                 if (EQ.type != lmEQType.Peaking)
                 {
-                    value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
+                    value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxSValueIndex);
                     NudSValue.currIndex = value;
                 }
                 else
                 {
-                    value = norviNo.norviNo.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
+                    value = norviNo.lmUtility.ConstrainValue(value, 0, (short)lmEQBaseData.maxQValueIndex);
                     NudQValue.currIndex = value;
                 }
             }

@@ -114,7 +114,7 @@ namespace renbeRen.solvaTor
                 if (this.upDownBox.list == null)
                     return;
 
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)(this.upDownBox.list.Length - 1));
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)(this.upDownBox.list.Length - 1));
                 this.upDownBox.currIndex = value;
                 this.lmHSlider.currIndex = value;
             }

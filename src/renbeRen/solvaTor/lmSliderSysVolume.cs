@@ -43,7 +43,7 @@ namespace renbeRen.solvaTor
             }
             set
             {
-                lmHSlider.Value = norviNo.norviNo.ConstrainValue(value
+                lmHSlider.Value = norviNo.lmUtility.ConstrainValue(value
                     , (short)(lmHSlider.Minimum)
                     , (short)(lmHSlider.Maximum));
             }

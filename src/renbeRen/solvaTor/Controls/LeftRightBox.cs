@@ -202,7 +202,7 @@ namespace renbeRen.solvaTor.Controls {
                 }
                 // The upper bound is Length-1 cast to short, and the display is updated only when
                 // the resulting index differs from the current one.
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)(textList.Length - 1));
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)(textList.Length - 1));
                 if (selectedIndex != value) {
                     selectedIndex = value;
                     text.Text = textList[selectedIndex];
@@ -219,7 +219,7 @@ namespace renbeRen.solvaTor.Controls {
                 if (textList == null || textList.Length == 0) {
                     return;
                 }
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)(textList.Length - 1));
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)(textList.Length - 1));
                 if (selectedIndex != value) {
                     selectedIndex = value;
                     text.Text = textList[selectedIndex];

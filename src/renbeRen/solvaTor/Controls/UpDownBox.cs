@@ -159,7 +159,7 @@ namespace renbeRen.solvaTor.Controls {
             if (list == null || list.Length == 0) {
                 return;
             }
-            value = norviNo.norviNo.ConstrainValue(value, 0, (short)(list.Length - 1));
+            value = norviNo.lmUtility.ConstrainValue(value, 0, (short)(list.Length - 1));
             if (selectedIndex != value) {
                 selectedIndex = value;
                 text.Text = list[selectedIndex];

@@ -47,7 +47,7 @@ namespace renbeRen.solvaTor.Controls {
         public short currIndex {
             get { return _currIndex; }
             set {
-                value = norviNo.norviNo.ConstrainValue(value, 0, (short)(_table.Length - 1));
+                value = norviNo.lmUtility.ConstrainValue(value, 0, (short)(_table.Length - 1));
                 bool changed = _currIndex != value;
                 _currIndex = value;
                 ShowIndex();

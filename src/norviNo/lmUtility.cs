@@ -6,7 +6,7 @@ namespace norviNo
     /// <summary>
     /// Small helpers shared by the model and the forms.
     /// </summary>
-    public static class norviNo
+    public static class lmUtility
     {
         public static short ConstrainValue(short value, short min, short max)
         {
