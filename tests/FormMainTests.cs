@@ -22,7 +22,7 @@ namespace renbeRen.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly lmModules modules = lmModules.GetInstance();
-        readonly System.Collections.Generic.Dictionary<string, string> texts = evteRia.GetInstance()._strDict;
+        readonly System.Collections.Generic.Dictionary<string, string> texts = lmResource.GetInstance()._strDict;
 
         static T Field<T>(object owner, string name)
         {
@@ -262,7 +262,7 @@ namespace renbeRen.Tests
                 Field<TextBox>(dialog, "textBoxNew").Text = "4321";
                 Field<TextBox>(dialog, "textBoxConfirm").Text = "4321";
                 Field<Button>(dialog, "btnOK").PerformClick();
-                Assert.Equal(texts[evteRia.OldPasswordIncorrect], boxes.last);
+                Assert.Equal(texts[lmResource.OldPasswordIncorrect], boxes.last);
                 Assert.Equal(old, system.keyboardLockPassword);
 
                 Field<TextBox>(dialog, "textBoxOld").Text = string.Concat(old.Select(b => (char)('0' + b)));

@@ -28,7 +28,7 @@ namespace renbeRen.Tests
                 Assert.Equal(language, lmConfig.GetInstance().defaultLanguage);
                 Assert.Equal(volumeText, form.Controls.Find("lblMusicStartVolume", true)[0].Text);
                 Assert.Equal(noEntryText, noEntry.Text);
-                Assert.Equal(connectText, evteRia.GetInstance()._strDict[evteRia.BtnConnectText]);
+                Assert.Equal(connectText, lmResource.GetInstance()._strDict[lmResource.BtnConnectText]);
             }
             finally
             {

@@ -57,21 +57,21 @@ namespace renbeRen.Tests
         [Fact]
         public void LoadRefusesMissingForeignAndBrokenFiles()
         {
-            var texts = evteRia.GetInstance()._strDict;
+            var texts = lmResource.GetInstance()._strDict;
             string path = Path.GetTempFileName();
             string error;
             File.Delete(path);
             Assert.False(lmDataStorage.Load(path, out error));
-            Assert.Equal(texts[evteRia.FileIsNotExist], error);
+            Assert.Equal(texts[lmResource.FileIsNotExist], error);
 
             lmDataStorage.Save(path);
             File.WriteAllText(path, File.ReadAllText(path).Replace("modle=\"" + lmModules.model, "modle=\"other"));
             Assert.False(lmDataStorage.Load(path, out error));
-            Assert.Equal(texts[evteRia.FileInconsistent], error);
+            Assert.Equal(texts[lmResource.FileInconsistent], error);
 
             File.WriteAllText(path, "<lmData modle=\"" + lmModules.model + "\"><module index=\"0\" data=\"AAEC\"/></lmData>");
             Assert.False(lmDataStorage.Load(path, out error));
-            Assert.StartsWith(texts[evteRia.LoadFileException], error);
+            Assert.StartsWith(texts[lmResource.LoadFileException], error);
             File.Delete(path);
         }
     }

@@ -33,9 +33,9 @@ namespace lmComm
             public lmModuleComment(int i)
             {
                 moduleIndex = i;
-                if (evteRia.GetInstance()._moduleDict.ContainsKey(i))
+                if (lmResource.GetInstance()._moduleDict.ContainsKey(i))
                 {
-                    comment = evteRia.GetInstance()._moduleDict[i];
+                    comment = lmResource.GetInstance()._moduleDict[i];
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace lmComm
             return _instance;
         }
 
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
 
         private string[] ports;
         private lmCommBase commEntity = new lmSerialPort();
@@ -607,7 +607,7 @@ namespace lmComm
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
-                string comment = evteRia.GetInstance()._moduleDict[moduleIndex];
+                string comment = lmResource.GetInstance()._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Write"], comment, resource._strDict["Data"], resource._strDict["Failed"]));
@@ -634,7 +634,7 @@ namespace lmComm
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, moduleDataBuffer);
-                string comment = evteRia.GetInstance()._moduleDict[moduleIndex];
+                string comment = lmResource.GetInstance()._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Read"], comment, resource._strDict["Data"], resource._strDict["Failed"]));

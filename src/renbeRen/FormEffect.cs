@@ -326,7 +326,7 @@ namespace renbeRen
             string errReason = "";
             if (!lmMultiLanguage.LoadLanguage(this, out errReason))
             {
-                MessageBox.Show(errReason + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"], evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(errReason + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"], lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

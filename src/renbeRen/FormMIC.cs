@@ -249,7 +249,7 @@ namespace renbeRen
             string errMsg = "";
             if (!lmMultiLanguage.LoadLanguage(this, out errMsg))
             {
-                MessageBox.Show(errMsg + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"], evteRia.GetInstance()._strDict["LoadLanguage"],
+                MessageBox.Show(errMsg + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"], lmResource.GetInstance()._strDict["LoadLanguage"],
             MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

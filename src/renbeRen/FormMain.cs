@@ -34,7 +34,7 @@ namespace renbeRen
 
         private lmCommService comm = lmCommService.GetInstance();
         private lmModules modules = lmModules.GetInstance();
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
         private AudioAnalysis.AudioAnalysis audioAnalysis;
         private FormAudioAnalysisSetting formFFTSetting;
 

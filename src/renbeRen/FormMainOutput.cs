@@ -189,13 +189,13 @@ namespace renbeRen
             string errInfo = "";
             if (!lmMultiLanguage.LoadLanguage(this, out errInfo))
             {
-                MessageBox.Show(errInfo + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                    evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(errInfo + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                    lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             if (!lmMultiLanguage.LoadLanguage(EQForm, out errInfo))
             {
-                MessageBox.Show(errInfo + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                    evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(errInfo + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                    lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -24,7 +24,7 @@ namespace renbeRen
         private PasswordType _type;
         private int _length;
         private lmSystemModule system = lmModules.GetInstance().system;
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
 
         public FormModifyPassword(PasswordType type)
         {
@@ -36,8 +36,8 @@ namespace renbeRen
             textBoxOld.MaxLength = _length;
             textBoxNew.MaxLength = _length;
             textBoxConfirm.MaxLength = _length;
-            this.Text = string.Format(resource._strDict[evteRia.ModifyPassword],
-                resource._strDict[type == PasswordType.KeyboardLock ? evteRia.KeyboardLock : evteRia.SystemAuth]);
+            this.Text = string.Format(resource._strDict[lmResource.ModifyPassword],
+                resource._strDict[type == PasswordType.KeyboardLock ? lmResource.KeyboardLock : lmResource.SystemAuth]);
         }
 
         private byte[] currentPassword
@@ -47,7 +47,7 @@ namespace renbeRen
 
         private void ShowTip(string text)
         {
-            MessageBox.Show(text, resource._strDict[evteRia.Tip], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, resource._strDict[lmResource.Tip], MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -55,19 +55,19 @@ namespace renbeRen
             string newPassword = textBoxNew.Text;
             if (!norviNo.lmUtility.BinaryIsEqual(lmCommProtocol.lmPassword2Binary(textBoxOld.Text), currentPassword))
             {
-                ShowTip(resource._strDict[evteRia.OldPasswordIncorrect]);
+                ShowTip(resource._strDict[lmResource.OldPasswordIncorrect]);
                 textBoxOld.Focus();
                 return;
             }
             if (newPassword.Length != _length)
             {
-                ShowTip(string.Format(resource._strDict[evteRia.PasswordLengthShouldBe6], _length));
+                ShowTip(string.Format(resource._strDict[lmResource.PasswordLengthShouldBe6], _length));
                 textBoxNew.Focus();
                 return;
             }
             if (newPassword != textBoxConfirm.Text)
             {
-                ShowTip(resource._strDict[evteRia.PasswordsIsInconsistent]);
+                ShowTip(resource._strDict[lmResource.PasswordsIsInconsistent]);
                 textBoxConfirm.Focus();
                 return;
             }
@@ -75,12 +75,12 @@ namespace renbeRen
             {
                 if (c < '0' || c > '9')
                 {
-                    ShowTip(resource._strDict[evteRia.NewPasswordsIsInvalid]);
+                    ShowTip(resource._strDict[lmResource.NewPasswordsIsInvalid]);
                     textBoxNew.Focus();
                     return;
                 }
             }
-            if (DialogResult.Yes != MessageBox.Show(resource._strDict[evteRia.IsChangePassword], resource._strDict[evteRia.Ask], MessageBoxButtons.YesNo))
+            if (DialogResult.Yes != MessageBox.Show(resource._strDict[lmResource.IsChangePassword], resource._strDict[lmResource.Ask], MessageBoxButtons.YesNo))
             {
                 return;
             }

@@ -347,8 +347,8 @@ namespace renbeRen
 
             if (!lmMultiLanguage.LoadLanguage(this, out exception))
             {
-                MessageBox.Show(exception + System.Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                   evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exception + System.Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                   lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

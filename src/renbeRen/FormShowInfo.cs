@@ -86,13 +86,13 @@ namespace renbeRen
                 switch (value)
                 {
                     case lmCommProcess.Connect:
-                        this.Text = evteRia.GetInstance()._strDict["ConnectStatus"];
+                        this.Text = lmResource.GetInstance()._strDict["ConnectStatus"];
                         break;
                     case lmCommProcess.CallDeviceMode:
-                        this.Text = evteRia.GetInstance()._strDict["LoadDeviceMode"];                       
+                        this.Text = lmResource.GetInstance()._strDict["LoadDeviceMode"];                       
                         break;
                     case lmCommProcess.DownloadData:
-                        this.Text = evteRia.GetInstance()._strDict["DownloadData"];                       
+                        this.Text = lmResource.GetInstance()._strDict["DownloadData"];                       
                         break;
                 }
             }

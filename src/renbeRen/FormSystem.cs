@@ -19,7 +19,7 @@ namespace renbeRen
         private const string BackupFileExtensionName = ".xml";
 
         private lmSystemModule system = renleTec.lmModules.GetInstance().system;
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
         private ToolTip tooltip = new ToolTip();                // one for the page's hints
         public FormSystem()
         {
@@ -873,8 +873,8 @@ namespace renbeRen
                     //重新加载语言文件
                     if (!lmMultiLanguage.LoadLanguage(form, out errorMessage))
                     {
-                        MessageBox.Show(errorMessage + Environment.NewLine+ evteRia.GetInstance()._strDict["LoadLanguageFailed"],//加载语言文件失败
-                                        evteRia.GetInstance()._strDict["LoadLanguage"],
+                        MessageBox.Show(errorMessage + Environment.NewLine+ lmResource.GetInstance()._strDict["LoadLanguageFailed"],//加载语言文件失败
+                                        lmResource.GetInstance()._strDict["LoadLanguage"],
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -882,7 +882,7 @@ namespace renbeRen
             else//打开语言文件失败
             {
                 MessageBox.Show(errorMessage,
-                   evteRia.GetInstance()._strDict["DefaultLanguage"],
+                   lmResource.GetInstance()._strDict["DefaultLanguage"],
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

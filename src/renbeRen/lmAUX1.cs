@@ -161,11 +161,11 @@ namespace renbeRen
         {
             string info = "";
             if (!lmMultiLanguage.LoadLanguage(this, out info))
-                MessageBox.Show(info + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                    evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(info + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                    lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Hand);
             if (!lmMultiLanguage.LoadLanguage(EQForm, out info))
-                MessageBox.Show(info + Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                    evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(info + Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                    lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public int activeFilterIndex

@@ -46,12 +46,12 @@ namespace renleTec
         /// </summary>
         public static bool Load(string path, out string error)
         {
-            evteRia resource = evteRia.GetInstance();
+            lmResource resource = lmResource.GetInstance();
             lmModules modules = lmModules.GetInstance();
             error = string.Empty;
             if (!File.Exists(path))
             {
-                error = resource._strDict[evteRia.FileIsNotExist];
+                error = resource._strDict[lmResource.FileIsNotExist];
                 return false;
             }
 
@@ -63,7 +63,7 @@ namespace renleTec
                 doc.Load(path);
                 if (doc.DocumentElement.GetAttribute("modle") != lmModules.model)
                 {
-                    error = resource._strDict[evteRia.FileInconsistent];
+                    error = resource._strDict[lmResource.FileInconsistent];
                     return false;
                 }
                 for (int i = 0; i < moduleData.Length; i++)
@@ -84,7 +84,7 @@ namespace renleTec
             }
             catch (Exception e)
             {
-                error = resource._strDict[evteRia.LoadFileException] + Environment.NewLine + e.Message;
+                error = resource._strDict[lmResource.LoadFileException] + Environment.NewLine + e.Message;
                 return false;
             }
 

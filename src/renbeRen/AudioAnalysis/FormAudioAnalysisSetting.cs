@@ -12,7 +12,7 @@ namespace renbeRen.AudioAnalysis
         private const int DefOutputSignalLevel = -15;
 
         private AudioAnalysis audioAnalysis = AudioAnalysis.GetInstance();
-        private renleTec.evteRia resource = renleTec.evteRia.GetInstance();
+        private renleTec.lmResource resource = renleTec.lmResource.GetInstance();
 
         private renbeRen.solvaTor.lmEQPanel EQPanel;
 
@@ -249,8 +249,8 @@ namespace renbeRen.AudioAnalysis
         {
             string failedMsg = "";
             if (!solvaTor.lmMultiLanguage.LoadLanguage(this, out failedMsg))
-                MessageBox.Show(failedMsg + Environment.NewLine + renleTec.evteRia.GetInstance()._strDict["LoadLanguageFailed"],
-                    renleTec.evteRia.GetInstance()._strDict["LoadLanguage"],
+                MessageBox.Show(failedMsg + Environment.NewLine + renleTec.lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                    renleTec.lmResource.GetInstance()._strDict["LoadLanguage"],
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             Text = resource._strDict["RTAOptionCaption"];

@@ -39,8 +39,8 @@ namespace renbeRen.AudioAnalysis {
         private void LoadLanguage() {
             String info;
             if( lmMultiLanguage.LoadLanguage( this, out info ) == false ) {
-                MessageBox.Show( info + Environment.NewLine + evteRia.GetInstance()._strDict[ "LoadLanguageFailed" ],
-                                evteRia.GetInstance()._strDict[ "LoadLanguage" ],
+                MessageBox.Show( info + Environment.NewLine + lmResource.GetInstance()._strDict[ "LoadLanguageFailed" ],
+                                lmResource.GetInstance()._strDict[ "LoadLanguage" ],
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error );
             }

@@ -52,9 +52,9 @@ namespace renbeRen.AudioAnalysis
             return str;
         }
 
-        public evteRia resource
+        public lmResource resource
         {
-            get { return evteRia.GetInstance(); }
+            get { return lmResource.GetInstance(); }
         }
 
         public string NewLine

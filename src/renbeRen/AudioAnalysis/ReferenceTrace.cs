@@ -182,8 +182,8 @@ namespace renbeRen.AudioAnalysis
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                System.Windows.Forms.MessageBox.Show(e.Message + Environment.NewLine + renleTec.evteRia.GetInstance()._strDict["FailedSaveFile"],
-                    renleTec.evteRia.GetInstance()._strDict["Error"], System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(e.Message + Environment.NewLine + renleTec.lmResource.GetInstance()._strDict["FailedSaveFile"],
+                    renleTec.lmResource.GetInstance()._strDict["Error"], System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
     }

@@ -129,7 +129,7 @@ namespace renbeRen.AudioAnalysis
 
         public static string WindowFunctionToString(WindowFunction window)
         {
-            evteRia lr = evteRia.GetInstance();
+            lmResource lr = lmResource.GetInstance();
             switch (window)
             {
                 case WindowFunction.HannWindow:

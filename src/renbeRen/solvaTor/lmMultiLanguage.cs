@@ -1,7 +1,7 @@
 /*
  * Puts the interface into the current language (lmConfig's defaultLanguage). The English and
- * Chinese resources hold the language data as XML: <modules> with evteRia's module names by index,
- * <strings> with the evteRia texts by key, and
+ * Chinese resources hold the language data as XML: <modules> with lmResource's module names by index,
+ * <strings> with the lmResource texts by key, and
  * one <form> per form name with the texts of its controls by control name.
  */
 using System;
@@ -16,7 +16,7 @@ namespace renbeRen.solvaTor
     public static class lmMultiLanguage
     {
         /// <summary>
-        /// Overwrites evteRia's texts with those of the current language.
+        /// Overwrites lmResource's texts with those of the current language.
         /// </summary>
         public static void LoadDict()
         {
@@ -26,12 +26,12 @@ namespace renbeRen.solvaTor
             {
                 return;
             }
-            Dictionary<string, string> dict = evteRia.GetInstance()._strDict;
+            Dictionary<string, string> dict = lmResource.GetInstance()._strDict;
             foreach (XmlElement s in doc.DocumentElement.SelectNodes("strings/s"))
             {
                 dict[s.GetAttribute("key")] = s.InnerText;
             }
-            Dictionary<int, string> modules = evteRia.GetInstance()._moduleDict;
+            Dictionary<int, string> modules = lmResource.GetInstance()._moduleDict;
             foreach (XmlElement m in doc.DocumentElement.SelectNodes("modules/m"))
             {
                 modules[int.Parse(m.GetAttribute("index"))] = m.InnerText;

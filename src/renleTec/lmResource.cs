@@ -13,13 +13,13 @@ namespace renleTec
     /// An exception thrown while Init runs surfaces as a TypeInitializationException on first use
     /// of the type, and the type then stays unusable for the rest of the process.
     /// </summary>
-    public class evteRia
+    public class lmResource
     {
         /// <summary>
         /// The runtime runs this static initializer once, so GetInstance needs no lock around
         /// creation.
         /// </summary>
-        private static readonly evteRia _instance = new evteRia();
+        private static readonly lmResource _instance = new lmResource();
 
         /// <summary>
         /// Maps module index to Chinese module name, for example 0 to the music module and 1 to the
@@ -42,7 +42,7 @@ namespace renleTec
         /// Returns the instance built at type initialization, or throws TypeInitializationException
         /// if Init failed; it never returns null.
         /// </summary>
-        public static evteRia GetInstance() 
+        public static lmResource GetInstance() 
         { 
             return _instance; 
         }
@@ -191,7 +191,7 @@ namespace renleTec
         /// Private, so GetInstance is the only way to reach the text; Init runs inside the type
         /// initializer while _instance is created.
         /// </summary>
-        private evteRia()
+        private lmResource()
         {
             this.Init();
         }
