@@ -204,15 +204,15 @@ namespace renleTec
         {
             // The names read music, microphone, microphone B, echo effect, reverb effect, main
             // output, auxiliary outputs 1 and 2, and rear output.
-            this._moduleDict.Add(0, "音乐模块");
-            this._moduleDict.Add(1, "麦克风模块");
-            this._moduleDict.Add(3, "麦克风B模块");
-            this._moduleDict.Add(4, "回声效果模块");
-            this._moduleDict.Add(5, "混响效果模块");
-            this._moduleDict.Add(6, "主输出模块");
-            this._moduleDict.Add(7, "辅助输出1模块");
-            this._moduleDict.Add(8, "辅助输出2模块");
-            this._moduleDict.Add(9, "后置输出模块");
+            this._moduleDict.Add(lmModules.MusicIndex, "音乐模块");
+            this._moduleDict.Add(lmModules.MICIndex, "麦克风模块");
+            this._moduleDict.Add(lmModules.MICBIndex, "麦克风B模块");
+            this._moduleDict.Add(lmModules.EchoIndex, "回声效果模块");
+            this._moduleDict.Add(lmModules.ReverbIndex, "混响效果模块");
+            this._moduleDict.Add(lmModules.MainOutputIndex, "主输出模块");
+            this._moduleDict.Add(lmModules.AUX1Index, "辅助输出1模块");
+            this._moduleDict.Add(lmModules.AUX2Index, "辅助输出2模块");
+            this._moduleDict.Add(lmModules.SurOutputIndex, "后置输出模块");
             // Header order: music, microphone, effect, main output, subwoofer output, center
             // output, rear output, system.
             this._headerDict.Add(0, "音乐");

@@ -23,8 +23,8 @@ namespace device
     {
         static readonly Dictionary<int, string> moduleNames = new Dictionary<int, string>
         {
-            { 0, "music" }, { 1, "MIC A" }, { 3, "MIC B" }, { 4, "echo" }, { 5, "reverb" },
-            { 6, "main output" }, { 7, "AUX 1" }, { 8, "AUX 2" }, { 9, "rear output" }
+            { lmModules.MusicIndex, "music" }, { lmModules.MICIndex, "MIC A" }, { lmModules.MICBIndex, "MIC B" }, { lmModules.EchoIndex, "echo" }, { lmModules.ReverbIndex, "reverb" },
+            { lmModules.MainOutputIndex, "main output" }, { lmModules.AUX1Index, "AUX 1" }, { lmModules.AUX2Index, "AUX 2" }, { lmModules.SurOutputIndex, "rear output" }
         };
         static readonly object stateLock = new object();
         static readonly lmModules modules = lmModules.GetInstance();
@@ -152,13 +152,13 @@ namespace device
         {
             switch (module)
             {
-                case 0: return ((lmCommProtocol.lmMusicParam)id).ToString();
-                case 1:
-                case 3: return ((lmCommProtocol.lmMICParam)id).ToString();
-                case 4: return ((lmCommProtocol.lmEchoEffectParam)id).ToString();
-                case 5: return ((lmCommProtocol.lmReverbEffectParam)id).ToString();
-                case 7:
-                case 8: return id > (int)lmCommProtocol.lmOutputBaseParam.lpfType ? ((lmCommProtocol.lmAUXParam)id).ToString() : ((lmCommProtocol.lmOutputBaseParam)id).ToString();
+                case lmModules.MusicIndex: return ((lmCommProtocol.lmMusicParam)id).ToString();
+                case lmModules.MICIndex:
+                case lmModules.MICBIndex: return ((lmCommProtocol.lmMICParam)id).ToString();
+                case lmModules.EchoIndex: return ((lmCommProtocol.lmEchoEffectParam)id).ToString();
+                case lmModules.ReverbIndex: return ((lmCommProtocol.lmReverbEffectParam)id).ToString();
+                case lmModules.AUX1Index:
+                case lmModules.AUX2Index: return id > (int)lmCommProtocol.lmOutputBaseParam.lpfType ? ((lmCommProtocol.lmAUXParam)id).ToString() : ((lmCommProtocol.lmOutputBaseParam)id).ToString();
             }
             return id > (int)lmCommProtocol.lmOutputBaseParam.lpfType ? ((lmCommProtocol.lmOutputParam)id).ToString() : ((lmCommProtocol.lmOutputBaseParam)id).ToString();
         }
