@@ -607,7 +607,7 @@ namespace lmComm
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
-                string comment = lmResource.GetInstance()._moduleDict[moduleIndex];
+                string comment = resource._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Write"], comment, resource._strDict["Data"], resource._strDict["Failed"]));
@@ -634,7 +634,7 @@ namespace lmComm
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, moduleDataBuffer);
-                string comment = lmResource.GetInstance()._moduleDict[moduleIndex];
+                string comment = resource._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Read"], comment, resource._strDict["Data"], resource._strDict["Failed"]));
@@ -693,7 +693,7 @@ namespace lmComm
 
         private bool LoadSystemNonDeviceModeData()
         {
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"]),//0 开机音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"]),//1 最大音量
@@ -705,7 +705,7 @@ namespace lmComm
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"]),//7 麦克风音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"]),//8 效果音量
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadSystemModule(p.param);
@@ -733,20 +733,20 @@ namespace lmComm
         /// <returns></returns>
         private bool WriteSystemModuleData()
         {
-            lmSystemModule ss = lmModules.GetInstance().system;
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmSystemModule system = lmModules.GetInstance().system;
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"],ss._musicStartVolume),//0 开机音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"],ss._musicMaxVolume),//1 最大音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micStartVolume,resource._strDict["MICStartVolume"],ss._micStartVolume),//2 开机麦克风音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micMaxVolume,resource._strDict["MICMaxVolume"],ss._micMaxVolume),//3 麦克风最大音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectStartVolume,resource._strDict["EffectStartVolume"],ss._effectStartVolume),//4 开机效果音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectMaxVolume,resource._strDict["EffectMaxVolume"],ss._effectMaxVolume),//5 效果音量最大值
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicVolume,resource._strDict["MusicVolume"],ss._musicVolume),//6 音乐音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"],ss._micVolume),//7 麦克风音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"],ss._effectVolume),//8 效果音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"],system._musicStartVolume),//0 开机音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"],system._musicMaxVolume),//1 最大音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micStartVolume,resource._strDict["MICStartVolume"],system._micStartVolume),//2 开机麦克风音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micMaxVolume,resource._strDict["MICMaxVolume"],system._micMaxVolume),//3 麦克风最大音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectStartVolume,resource._strDict["EffectStartVolume"],system._effectStartVolume),//4 开机效果音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectMaxVolume,resource._strDict["EffectMaxVolume"],system._effectMaxVolume),//5 效果音量最大值
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicVolume,resource._strDict["MusicVolume"],system._musicVolume),//6 音乐音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"],system._micVolume),//7 麦克风音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"],system._effectVolume),//8 效果音量
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //数据更新，清理缓冲内存
                 commEntity.ClearRecvBuffer();
@@ -774,7 +774,7 @@ namespace lmComm
         /// <returns></returns>
         private bool LoadSystemModuleData()
         {
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"]),//开机音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"]),//最大音量
@@ -796,7 +796,7 @@ namespace lmComm
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceModeCall,resource._strDict["CallDeviceMode"]),//调用模式
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceId,resource._strDict["DeviceID"]),//设备ID编号
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadSystemModule(p.param);

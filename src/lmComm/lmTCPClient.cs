@@ -47,7 +47,7 @@ namespace lmComm
             Close();
             Init();
 
-            return AsynConnect(ref err);
+            return AsyncConnect(ref err);
         }
 
         public override void Close()
@@ -89,7 +89,7 @@ namespace lmComm
         #region Connect 操作
 
         // Connect by timeout
-        private bool AsynConnect(ref string err)
+        private bool AsyncConnect(ref string err)
         {
             IAsyncResult result = tcpClient.BeginConnect(remoteIpAddress, remotePort,
                                    new AsyncCallback(ConnectCallback), tcpClient);
