@@ -234,8 +234,7 @@ namespace renleTec
                 elem.SetAttribute(ScaleAttr, audioParam.scale_index.ToString());
                 elem.SetAttribute(OutputSignalAttr, audioParam.output_signal_index.ToString());
 
-                string strConfigFilePath = lmDirectory.configPath;
-                config.Save(strConfigFilePath);
+                config.Save(lmDirectory.configPath);
             }
             catch (Exception)
             {
