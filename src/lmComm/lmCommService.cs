@@ -12,8 +12,8 @@ namespace lmComm
         private static readonly lmCommService _instance = new lmCommService();
 
         private const int ConnectDeviceWaitTime = 1000;                         //连接设备等待回应时间
-        private const int LoadNonSysteModuleWaitTime = 2000;                   //加载非系统模块数据等待回应时间
-        private const int WriteNonSysteModuleWaitTime = 2000;                  //写入非系统模块数据等待回应时间
+        private const int LoadNonSystemModuleWaitTime = 2000;                   //加载非系统模块数据等待回应时间
+        private const int WriteNonSystemModuleWaitTime = 2000;                  //写入非系统模块数据等待回应时间
         private const int LoadSystemModuleDataWaitTime = 1000;                  //导入系统模块数据等待回应时间
         private const int WriteSystemModuleDataWaitTime = 1000;                 //写入系统模块数据等待回应时间
         private const int LoadDeviceModeWaitTime = 1000;                        //调用模式等待回应时间
@@ -33,9 +33,9 @@ namespace lmComm
             public lmModuleComment(int i)
             {
                 moduleIndex = i;
-                if (evteRia.GetInstance()._moduleDict.ContainsKey(i))
+                if (lmResource.GetInstance()._moduleDict.ContainsKey(i))
                 {
-                    comment = evteRia.GetInstance()._moduleDict[i];
+                    comment = lmResource.GetInstance()._moduleDict[i];
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace lmComm
             return _instance;
         }
 
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
 
         private string[] ports;
         private lmCommBase commEntity = new lmSerialPort();
@@ -222,7 +222,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eq), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eq));
             }
         }
 
@@ -237,7 +237,7 @@ namespace lmComm
             {
                 for (int i = 0; i < eqs.Length; i++)
                 {
-                    commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eqs[i]), 100);
+                    commEntity.SendWait(lmCommProtocol.GetWriteEQ(moduleIndex, eqs[i]));
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEQIsPass(moduleIndex, isPass), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEQIsPass(moduleIndex, isPass));
             }
         }
 
@@ -264,7 +264,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMusicParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMusicParam(param, value));
             }
         }
 
@@ -277,7 +277,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMICParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMICParam(param, value));
             }
         }
 
@@ -290,7 +290,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteMICBParam(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteMICBParam(param, value));
             }
         }
 
@@ -304,7 +304,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDEQIsPass(moduleIndex, eqIndex, isPass), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDEQIsPass(moduleIndex, eqIndex, isPass));
             }
         }
 
@@ -318,7 +318,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDEQParam(moduleIndex, deq, param), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDEQParam(moduleIndex, deq, param));
             }
         }
 
@@ -331,7 +331,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteEchoEffect(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteEchoEffect(param, value));
             }
         }
 
@@ -344,7 +344,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteReverbEffect(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteReverbEffect(param, value));
             }
         }
 
@@ -355,7 +355,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteOutputBase(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteOutputBase(moduleIndex, param, value));
             }
         }
 
@@ -366,7 +366,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteOutput(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteOutput(moduleIndex, param, value));
             }
         }
 
@@ -377,7 +377,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteAUX(moduleIndex, param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteAUX(moduleIndex, param, value));
             }
         }
 
@@ -390,7 +390,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteSystemModule(param, value), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteSystemModule(param, value));
             }
         }
 
@@ -401,7 +401,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteDeviceMode(modeIndex, modeName), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteDeviceMode(modeIndex, modeName));
             }
         }
 
@@ -414,7 +414,7 @@ namespace lmComm
         {
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetWriteSystemPasswordModule(param, password), 100);
+                commEntity.SendWait(lmCommProtocol.GetWriteSystemPasswordModule(param, password));
             }
         }
 
@@ -538,7 +538,7 @@ namespace lmComm
         private bool WriteAllModuleData()
         {
             //写入非系统模块数据
-            if (!WriteNonSysteModuleData())
+            if (!WriteNonSystemModuleData())
             {
                 return false;
             }
@@ -595,7 +595,7 @@ namespace lmComm
         /// 写入非系统模块
         /// </summary>
         /// <returns></returns>
-        private bool WriteNonSysteModuleData()
+        private bool WriteNonSystemModuleData()
         {
             lmModules modules = lmModules.GetInstance();
             foreach (int moduleIndex in modules.nonSystemModules)
@@ -603,11 +603,11 @@ namespace lmComm
                 //读取模块数据
                 commEntity.ClearRecvBuffer();
                 byte[] cmd = lmCommProtocol.GetWriteModuleCmd(moduleIndex);
-                commEntity.SendWait(cmd, WriteNonSysteModuleWaitTime);
+                commEntity.SendWait(cmd, WriteNonSystemModuleWaitTime);
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
-                string comment = evteRia.GetInstance()._moduleDict[moduleIndex];
+                string comment = resource._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Write"], comment, resource._strDict["Data"], resource._strDict["Failed"]));
@@ -624,17 +624,17 @@ namespace lmComm
         /// 读取非系统模块
         /// </summary>
         /// <returns></returns>
-        private bool LoadNonSysteModuleData()
+        private bool LoadNonSystemModuleData()
         {
             foreach (int moduleIndex in lmModules.GetInstance().nonSystemModules)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadModuleCmd(moduleIndex);
-                commEntity.SendWait(cmd, LoadNonSysteModuleWaitTime);
+                commEntity.SendWait(cmd, LoadNonSystemModuleWaitTime);
 
                 //检测数据是否可靠
                 bool ok = lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, moduleDataBuffer);
-                string comment = evteRia.GetInstance()._moduleDict[moduleIndex];
+                string comment = resource._moduleDict[moduleIndex];
                 if (!ok)//如果不可靠
                 {
                     OutputInfo(string.Format("{0} {1} {2} {3}!", resource._strDict["Read"], comment, resource._strDict["Data"], resource._strDict["Failed"]));
@@ -656,7 +656,7 @@ namespace lmComm
         private bool LoadAllNonDeviceModeData()
         {
             //导入非系统模块数据
-            if (!LoadNonSysteModuleData())
+            if (!LoadNonSystemModuleData())
             {
                 return false;
             }
@@ -677,7 +677,7 @@ namespace lmComm
         private bool LoadAllModuleData()
         {
             //导入非系统模块数据
-            if (!LoadNonSysteModuleData())
+            if (!LoadNonSystemModuleData())
             {
                 return false;
             }
@@ -693,7 +693,7 @@ namespace lmComm
 
         private bool LoadSystemNonDeviceModeData()
         {
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"]),//0 开机音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"]),//1 最大音量
@@ -705,7 +705,7 @@ namespace lmComm
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"]),//7 麦克风音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"]),//8 效果音量
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadSystemModule(p.param);
@@ -733,20 +733,20 @@ namespace lmComm
         /// <returns></returns>
         private bool WriteSystemModuleData()
         {
-            lmSystemModule ss = lmModules.GetInstance().system;
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmSystemModule system = lmModules.GetInstance().system;
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"],ss._musicStartVolume),//0 开机音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"],ss._musicMaxVolume),//1 最大音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micStartVolume,resource._strDict["MICStartVolume"],ss._micStartVolume),//2 开机麦克风音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micMaxVolume,resource._strDict["MICMaxVolume"],ss._micMaxVolume),//3 麦克风最大音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectStartVolume,resource._strDict["EffectStartVolume"],ss._effectStartVolume),//4 开机效果音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectMaxVolume,resource._strDict["EffectMaxVolume"],ss._effectMaxVolume),//5 效果音量最大值
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicVolume,resource._strDict["MusicVolume"],ss._musicVolume),//6 音乐音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"],ss._micVolume),//7 麦克风音量
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"],ss._effectVolume),//8 效果音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"],system._musicStartVolume),//0 开机音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"],system._musicMaxVolume),//1 最大音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micStartVolume,resource._strDict["MICStartVolume"],system._micStartVolume),//2 开机麦克风音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micMaxVolume,resource._strDict["MICMaxVolume"],system._micMaxVolume),//3 麦克风最大音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectStartVolume,resource._strDict["EffectStartVolume"],system._effectStartVolume),//4 开机效果音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectMaxVolume,resource._strDict["EffectMaxVolume"],system._effectMaxVolume),//5 效果音量最大值
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicVolume,resource._strDict["MusicVolume"],system._musicVolume),//6 音乐音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.micVolume,resource._strDict["MICVolume"],system._micVolume),//7 麦克风音量
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.effectVolume,resource._strDict["EffectVolume"],system._effectVolume),//8 效果音量
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //数据更新，清理缓冲内存
                 commEntity.ClearRecvBuffer();
@@ -774,7 +774,7 @@ namespace lmComm
         /// <returns></returns>
         private bool LoadSystemModuleData()
         {
-            lmParamCommentValue[] psarr = new lmParamCommentValue[]
+            lmParamCommentValue[] systemParams = new lmParamCommentValue[]
             {
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicStartVolume,resource._strDict["MusicStartVolume"]),//开机音量
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.musicMaxVolume,resource._strDict["MusicMaxVolume"]),//最大音量
@@ -791,12 +791,12 @@ namespace lmComm
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.keyboardLockPassword,resource._strDict["KeyLockPassword"]),//按键锁定密码
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.authorityUser,resource._strDict["SystemUser"]),//当前系统用户
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.autoLockKeyboard,resource._strDict["AutoLockKeyControl"]),//自动锁定功能
-                new lmParamCommentValue(lmCommProtocol.lmSystemParam.enableRomote,resource._strDict["EnableRemote"]),//使能远程遥控器
+                new lmParamCommentValue(lmCommProtocol.lmSystemParam.enableRemote,resource._strDict["EnableRemote"]),//使能远程遥控器
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceModeSave,resource._strDict["SaveDeviceMode"]),//保存模式
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceModeCall,resource._strDict["CallDeviceMode"]),//调用模式
                 new lmParamCommentValue(lmCommProtocol.lmSystemParam.deviceId,resource._strDict["DeviceID"]),//设备ID编号
             };
-            foreach (lmParamCommentValue p in psarr)
+            foreach (lmParamCommentValue p in systemParams)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadSystemModule(p.param);
@@ -832,13 +832,13 @@ namespace lmComm
         /// <returns></returns>
         private bool LoadDeviceModeName()
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < lmSystemModule.DEVICE_MODE_NUMBER; ++i)
             {
                 //读取模块数据
                 byte[] cmd = lmCommProtocol.GetReadDeviceModeName((byte)i);
                 commEntity.SendWait(cmd, LoadSystemModuleDataWaitTime);
                 //检测数据是否可靠
-                if (lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, systemDataBuffer) && systemDataBuffer[2] == 24)//24为字符串长度
+                if (lmCommProtocol.CheckReadResponseIsOk(commEntity._recvBuffer, systemDataBuffer) && systemDataBuffer[2] == lmCommProtocol.ModeNameLength)
                 {
                     OutputInfo(string.Format("{0}{1} {2} {3}.", resource._strDict["Read"], resource._strDict["DeviceMode"], i + 1, resource._strDict["Data"]));
                     //解析模块数据
@@ -889,7 +889,7 @@ namespace lmComm
             StopOnline();
             if (isConnected)
             {
-                commEntity.SendWait(lmCommProtocol.GetOffline(), 100);
+                commEntity.SendWait(lmCommProtocol.GetOffline());
                 lmCommProtocol.CheckWriteResponseIsOk(commEntity._recvBuffer);
                 isConnected = false;
             }
@@ -907,7 +907,7 @@ namespace lmComm
             //创建一个新的TCP
             commEntity = new lmTCPClient();
             string strError = string.Empty;
-            string deviceName = string.Format("TCP(IP:{0}, Port:{1})", lmTCPClient.remoteIpAddress.ToString(), lmTCPClient.remotePort);
+            string deviceName = string.Format("TCP(IP:{0}, Port:{1})", lmTCPClient.remoteIpAddress, lmTCPClient.remotePort);
             string tip = String.Format(resource._strDict["TryConnect"], deviceName);
             OutputInfo(tip);
 

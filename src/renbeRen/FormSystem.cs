@@ -19,7 +19,7 @@ namespace renbeRen
         private const string BackupFileExtensionName = ".xml";
 
         private lmSystemModule system = renleTec.lmModules.GetInstance().system;
-        private evteRia resource = evteRia.GetInstance();
+        private lmResource resource = lmResource.GetInstance();
         private ToolTip tooltip = new ToolTip();                // one for the page's hints
         public FormSystem()
         {
@@ -142,7 +142,7 @@ namespace renbeRen
             RegisterRaidoCheckedChanged();
 
             //Device ID
-            this.textBox6.Text = norviNo.norviNo.ByteToHexStr(system._deviceId);
+            this.textBox6.Text = norviNo.lmUtility.ByteToHexStr(system._deviceId);
 
             if(isInitDeviceModeData)
             {
@@ -177,7 +177,7 @@ namespace renbeRen
             if ((deviceModeIndex >= 0) && (deviceModeIndex < 9))
             { 
                 //修改模式名称
-                this.textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
+                this.textBox5.Text = system.GetDeviceModeName(deviceModeIndex).Trim();
             }
         }
 
@@ -248,7 +248,7 @@ namespace renbeRen
             {
                 string s = this.textBox1.Text;
                 byte[] oldPassword = lmCommProtocol.lmPassword2Binary(s);
-                if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
+                if (norviNo.lmUtility.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
                 {
                     //允许输入新密码
                     this.textBox2.Enabled = true;
@@ -310,7 +310,7 @@ namespace renbeRen
             {
                 string s = this.textBox8.Text;
                 byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
-                if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
+                if (norviNo.lmUtility.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
                 {
                     //允许输入新密码
                     this.textBox9.Enabled = true;
@@ -516,7 +516,7 @@ namespace renbeRen
             }
             this.textBox7.Clear();
 
-            if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.keyboardLockPassword))
+            if (norviNo.lmUtility.BinaryIsEqual(inputPassword, system.keyboardLockPassword))
             {
                 if (this.SetKeyLockPasswordModeHandler != null)
                 {
@@ -551,7 +551,7 @@ namespace renbeRen
                 return false;
             }
             this.textBox4.Clear();
-            if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.systemAuthorityPassword))
+            if (norviNo.lmUtility.BinaryIsEqual(inputPassword, system.systemAuthorityPassword))
             {
                 this.rdoAdmin.Enabled = true;
                 return true;
@@ -638,7 +638,7 @@ namespace renbeRen
         private void CallMode()
         {
             short index = (short)comboBox1.SelectedIndex;
-            string deviceModeName = system.GetDeviceModeNmae(index);
+            string deviceModeName = system.GetDeviceModeName(index);
             string strMessage = string.Format("{0} {1}{2}:{3} ?", resource._strDict["IsSwitchMode"], resource._strDict["DeviceMode"], index + 1, deviceModeName.Trim());
             DialogResult result = MessageBox.Show(strMessage,
                                   resource._strDict["Ask"], //title
@@ -691,7 +691,7 @@ namespace renbeRen
             comboBox1.Items[i] = (i + 1).ToString() + "-" + modeName;
             this.textBox5.Text = modeName;
             //保存模式名称并更新Mode Combobox
-            system.SetDeviceModeNmae((short)i, modeName);
+            system.SetDeviceModeName((short)i, modeName);
         }
         #region 音量管理
         /// <summary>
@@ -725,7 +725,7 @@ namespace renbeRen
                 {
                     path = AppDomain.CurrentDomain.BaseDirectory;
                 }
-                string defaultPath = path + "Mode\\" + lmModules.modle + "\\";
+                string defaultPath = path + "Mode\\" + lmModules.model + "\\";
                 try
                 {
                     if (!System.IO.Directory.Exists(defaultPath))
@@ -873,8 +873,8 @@ namespace renbeRen
                     //重新加载语言文件
                     if (!lmMultiLanguage.LoadLanguage(form, out errorMessage))
                     {
-                        MessageBox.Show(errorMessage + Environment.NewLine+ evteRia.GetInstance()._strDict["LoadLanguageFailed"],//加载语言文件失败
-                                        evteRia.GetInstance()._strDict["LoadLanguage"],
+                        MessageBox.Show(errorMessage + Environment.NewLine+ lmResource.GetInstance()._strDict["LoadLanguageFailed"],//加载语言文件失败
+                                        lmResource.GetInstance()._strDict["LoadLanguage"],
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -882,7 +882,7 @@ namespace renbeRen
             else//打开语言文件失败
             {
                 MessageBox.Show(errorMessage,
-                   evteRia.GetInstance()._strDict["DefaultLanguage"],
+                   lmResource.GetInstance()._strDict["DefaultLanguage"],
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
