@@ -292,8 +292,8 @@ namespace renbeRen
 
         public void FilterChanged(Object sender, EventArgs e)
         {
-            FilterChangedEventArgs ex = e as FilterChangedEventArgs;
-            lmEQFilterPoint fp = ex._fPoint;
+            FilterChangedEventArgs args = e as FilterChangedEventArgs;
+            lmEQFilterPoint fp = args._fPoint;
 
             if (fp.fType == lmFPointType.Highpass)
             {

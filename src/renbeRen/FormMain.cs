@@ -380,9 +380,9 @@ namespace renbeRen
 
         private void SetKeyLockPasswordMode(object sender, EventArgs e)
         {
-            bool flag = ((InputKeyLockPasswordModeEventArgs)e).isInputMode;
-            formSystem.SetInputKeyLockPasswordMode(flag);
-            SetTabsEnabled(!flag);
+            bool isInputMode = ((InputKeyLockPasswordModeEventArgs)e).isInputMode;
+            formSystem.SetInputKeyLockPasswordMode(isInputMode);
+            SetTabsEnabled(!isInputMode);
         }
 
         private void SetTabsEnabled(bool enabled)

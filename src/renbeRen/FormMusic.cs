@@ -343,11 +343,11 @@ namespace renbeRen
 
         public void LoadLanguage()
         {
-            string exception = "";
+            string errMsg = "";
 
-            if (!lmMultiLanguage.LoadLanguage(this, out exception))
+            if (!lmMultiLanguage.LoadLanguage(this, out errMsg))
             {
-                MessageBox.Show(exception + System.Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
+                MessageBox.Show(errMsg + System.Environment.NewLine + evteRia.GetInstance()._strDict["LoadLanguageFailed"],
                    evteRia.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

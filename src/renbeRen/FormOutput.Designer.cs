@@ -131,7 +131,7 @@ namespace renbeRen
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FormOutput";
             this.Text = "FormMainOutput";
-            this.Load += new System.EventHandler(this.FormMainOutput_Load);
+            this.Load += new System.EventHandler(this.FormOutput_Load);
             this.ResumeLayout(false);
 
         }

@@ -30,7 +30,7 @@ namespace renbeRen
             lmOutput21.BindingOutputBase(output);
         }
 
-        private void FormMainOutput_Load(object sender, EventArgs e)
+        private void FormOutput_Load(object sender, EventArgs e)
         {
             EQForm.FormBorderStyle = FormBorderStyle.None;
             EQForm.TopLevel = false;

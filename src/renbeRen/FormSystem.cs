@@ -602,22 +602,22 @@ namespace renbeRen
         /// <summary>
         /// set to input keylock password mode
         /// </summary>
-        public void SetInputKeyLockPasswordMode(bool flag)
+        public void SetInputKeyLockPasswordMode(bool isInputMode)
         {
-            lmVolMgt1.Enabled = !flag;
-            this.panelModifySystemPassword.Enabled = !flag;
-            this.panelDeviceModeManagement.Enabled = !flag;
-            this.panelDataBackupManagement.Enabled = !flag;
-            this.panelRemote.Enabled = !flag;
-            this.rdoEnableAutoKeyLock.Enabled = !flag;
-            this.rdoDisableAutoKeyLock.Enabled = !flag;
-            this.panelModifyKeyLockPassword.Enabled = !flag;
-            this.panel1.Visible = flag;
+            lmVolMgt1.Enabled = !isInputMode;
+            this.panelModifySystemPassword.Enabled = !isInputMode;
+            this.panelDeviceModeManagement.Enabled = !isInputMode;
+            this.panelDataBackupManagement.Enabled = !isInputMode;
+            this.panelRemote.Enabled = !isInputMode;
+            this.rdoEnableAutoKeyLock.Enabled = !isInputMode;
+            this.rdoDisableAutoKeyLock.Enabled = !isInputMode;
+            this.panelModifyKeyLockPassword.Enabled = !isInputMode;
+            this.panel1.Visible = isInputMode;
             this.textBox7.Focus();
-            this.timer.Enabled = flag;
-            panelUser.Enabled = !flag;
-            this.panelIPAddress.Enabled = !flag;
-            this.panelDeviceID.Enabled = !flag;
+            this.timer.Enabled = isInputMode;
+            panelUser.Enabled = !isInputMode;
+            this.panelIPAddress.Enabled = !isInputMode;
+            this.panelDeviceID.Enabled = !isInputMode;
 
         }
 
