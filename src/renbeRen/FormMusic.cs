@@ -193,7 +193,7 @@ namespace renbeRen
         {
             this.RemoveHandler();
 
-            if ((int)this.systemModule.musicInputPort == 0)
+            if (this.systemModule.musicInputPort == lmMusicInputPort.Port1)
             {
                 this.rdoPort1.Checked = true;
             }

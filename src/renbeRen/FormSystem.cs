@@ -79,7 +79,7 @@ namespace renbeRen
         { 
             RemoveCommboxSelectedIndexChanged();
             this.comboBox1.Items.Clear();
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < lmSystemModule.DEVICE_MODE_NUMBER; i++)
             {
                 string modeName = system._deviceModeNames[i].Trim();
                 string name = (i + 1).ToString() + "-" + modeName;
@@ -174,7 +174,7 @@ namespace renbeRen
         }
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((deviceModeIndex >= 0) && (deviceModeIndex < 9))
+            if ((deviceModeIndex >= 0) && (deviceModeIndex < lmSystemModule.DEVICE_MODE_NUMBER))
             { 
                 //修改模式名称
                 this.textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
@@ -266,16 +266,16 @@ namespace renbeRen
             }
             else if (sender.Equals(textBox2))//新密码
             {
-                if (textBox3.Text.Length == 4)
+                if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
                 {
-                    if (textBox2.Text.Length == 4)
+                    if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         ModifyKeyLockPassword();
                     }
                 }
                 else
                 {
-                    if (textBox2.Text.Length == 4)
+                    if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         this.textBox3.Focus();
                     }
@@ -283,16 +283,16 @@ namespace renbeRen
             }
             else if (sender.Equals(textBox3))//确认新密码
             {
-                if (textBox2.Text.Length == 4)
+                if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
                 {
-                    if (textBox3.Text.Length == 4)
+                    if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         ModifyKeyLockPassword();
                     }
                 }
                 else
                 {
-                    if (textBox3.Text.Length == 4)
+                    if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         this.textBox2.Focus();
                     }
@@ -328,16 +328,16 @@ namespace renbeRen
             }
             else if (sender.Equals(textBox9))//新密码
             {
-                if (textBox10.Text.Length == 6)
+                if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                 {
-                    if (textBox9.Text.Length == 6)
+                    if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         ModifySystemPassword();
                     }
                 }
                 else
                 {
-                    if (textBox9.Text.Length == 6)
+                    if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         this.textBox10.Focus();
                     }
@@ -345,16 +345,16 @@ namespace renbeRen
             }
             else if (sender.Equals(textBox10))//确认新密码
             {
-                if (textBox9.Text.Length == 6)
+                if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                 {
-                    if (textBox10.Text.Length == 6)
+                    if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         ModifySystemPassword();
                     }
                 }
                 else
                 {
-                    if (textBox10.Text.Length == 6)
+                    if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         this.textBox9.Focus();
                     }
@@ -394,8 +394,8 @@ namespace renbeRen
         //修改自动键盘锁密码
         private bool ModifyKeyLockPassword()
         {
-            if (this.textBox2.Text.Length != 4
-                || this.textBox3.Text.Length != 4
+            if (this.textBox2.Text.Length != lmSystemModule.KeyLockPasswordLength
+                || this.textBox3.Text.Length != lmSystemModule.KeyLockPasswordLength
                 || this.textBox2.Text != this.textBox3.Text)
             {
                 tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
@@ -404,7 +404,7 @@ namespace renbeRen
             }
             string s = this.textBox2.Text;
             byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
-            if (newPassword.Length != 4)
+            if (newPassword.Length != lmSystemModule.KeyLockPasswordLength)
             {
                 return false;
             }
@@ -434,8 +434,8 @@ namespace renbeRen
         //修改系统权限密码
         private bool ModifySystemPassword()
         {
-            if (this.textBox9.Text.Length != 6
-                || this.textBox10.Text.Length != 6
+            if (this.textBox9.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
+                || this.textBox10.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
                 || this.textBox9.Text != this.textBox10.Text)
             {
                 tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
@@ -444,7 +444,7 @@ namespace renbeRen
             }
             string s = this.textBox9.Text;
             byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
-            if (newPassword.Length != 6)
+            if (newPassword.Length != lmSystemModule.SystemAuthorityPasswordLength)
             {
                 return false;
             }
