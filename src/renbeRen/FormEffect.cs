@@ -114,7 +114,7 @@ namespace renbeRen
         {
             InitEQs();
             base.InitEQParams();
-            ActiveEQParam((int)echoEffect.currEQIndex);
+            ActiveEQParam(echoEffect.currEQIndex);
 
             UpdateEQControlPanel();
 

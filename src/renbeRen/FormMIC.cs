@@ -240,7 +240,6 @@ namespace renbeRen
             FilterChangedEventArgs arg = e as FilterChangedEventArgs;
             lmSliderFreq.Focused = true;
             activeFilterIndex = 0;
-            double freq = arg._fPoint.EQ.freq;
             lmSliderFreq.currIndex = arg._fPoint.EQ.freqIndex;
             micModule.hpf = arg._fPoint.EQ.freqIndex;
         }

@@ -70,7 +70,7 @@ namespace renbeRen
 
             base.InitEQParams();
 
-            this.ActiveEQParam((int)musicModule.currEQIndex);
+            this.ActiveEQParam(musicModule.currEQIndex);
 
             if (this.isActive)
             {
@@ -91,7 +91,7 @@ namespace renbeRen
         {
             lmSystemModule sysModule = lmModules.GetInstance().system;
 
-            this.panelMusicInputGain.Enabled = sysModule.user == lmUser.User ? false : true;
+            this.panelMusicInputGain.Enabled = sysModule.user != lmUser.User;
         }
         
         #region Music UI_Handler Control
@@ -297,7 +297,7 @@ namespace renbeRen
 
             this.UpdateEQPanel();
 
-            this.ActiveEQParam((int)musicModule.currEQIndex);
+            this.ActiveEQParam(musicModule.currEQIndex);
 
             this.EQPanel.ActiveEQ(this.musicModule.currEQIndex);
         }

@@ -50,8 +50,7 @@ namespace renbeRen
                 try
                 {
                     string[] files = System.IO.Directory.GetFiles(path, @"*" + BackupFileExtensionName);
-                    IComparer cp = new TimeComparer();
-                    Array.Sort(files, cp);
+                    Array.Sort(files, new TimeComparer());
                     int index;
                     foreach (string file in files)
                     {
@@ -85,10 +84,10 @@ namespace renbeRen
                 string name = (i + 1).ToString() + "-" + modeName;
                 this.comboBox1.Items.Add(name);
             }
-            this.comboBox1.SelectedIndex = (int)system.deviceModeCall;
+            this.comboBox1.SelectedIndex = system.deviceModeCall;
             RegisterCommboxSelectedIndexChanged();
 
-            this.textBox5.Text = system._deviceModeNames[(int)system.deviceModeCall].Trim();
+            this.textBox5.Text = system._deviceModeNames[system.deviceModeCall].Trim();
         }
 
         public void UpdateCurrentDeviceModeLabel()
@@ -246,8 +245,7 @@ namespace renbeRen
 
             if (sender.Equals(textBox1))//输入键盘密码
             {
-                string s = this.textBox1.Text;
-                byte[] oldPassword = lmCommProtocol.lmPassword2Binary(s);
+                byte[] oldPassword = lmCommProtocol.lmPassword2Binary(this.textBox1.Text);
                 if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
                 {
                     //允许输入新密码
@@ -308,8 +306,7 @@ namespace renbeRen
             }
             else if (sender.Equals(textBox8))//输入系统权限密码
             {
-                string s = this.textBox8.Text;
-                byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
+                byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox8.Text);
                 if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
                 {
                     //允许输入新密码
@@ -402,8 +399,7 @@ namespace renbeRen
                 tooltip.Show(resource._strDict["InvalidPassword"], this.textBox3, 1500);
                 return false;
             }
-            string s = this.textBox2.Text;
-            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
+            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox2.Text);
             if (newPassword.Length != lmSystemModule.KeyLockPasswordLength)
             {
                 return false;
@@ -442,8 +438,7 @@ namespace renbeRen
                 tooltip.Show(resource._strDict["InvalidPassword"], this.textBox10, 1500);
                 return false;
             }
-            string s = this.textBox9.Text;
-            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
+            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox9.Text);
             if (newPassword.Length != lmSystemModule.SystemAuthorityPasswordLength)
             {
                 return false;
@@ -504,8 +499,7 @@ namespace renbeRen
         /// </summary>
         private bool CheckKeyLockPassword()
         {
-            string s = this.textBox7.Text;
-            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
+            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox7.Text);
             if (textBox7.Text.Length == 0)
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
@@ -540,8 +534,7 @@ namespace renbeRen
         /// </summary>
         private bool CheckAuthorityPassword()
         {
-            string s = this.textBox4.Text;
-            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(s);
+            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox4.Text);
             if (textBox4.Text.Length == 0)
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
