@@ -223,7 +223,7 @@ namespace renbeRen.Tests
                     PressConnect(form, true);
                     Click(Field<Label[]>(form, "tabs")[7]);
 
-                    Field<ComboBox>(system, "comboBox1").SelectedIndex = 2;
+                    Field<ComboBox>(system, "comboBoxDeviceMode").SelectedIndex = 2;
                     Assert.True(Comm.Run(Field<LoadButton>(system, "btnCallMode").PerformClick, lmCommProcess.CallDeviceMode));
                     Assert.True(Pump(() => form.Enabled));
                     Assert.Equal(2, modules.system._deviceModeCall);

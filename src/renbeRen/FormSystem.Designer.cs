@@ -23,20 +23,20 @@ namespace renbeRen
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.panelModifySystemPassword = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
             this.labelModifySystemPassword = new System.Windows.Forms.Label();
-            this.textBox10 = new System.Windows.Forms.TextBox();
-            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.textBoxConfirmSystemPassword = new System.Windows.Forms.TextBox();
+            this.textBoxOldSystemPassword = new System.Windows.Forms.TextBox();
             this.lblConfirmNewPassword2 = new System.Windows.Forms.Label();
-            this.textBox9 = new System.Windows.Forms.TextBox();
+            this.textBoxNewSystemPassword = new System.Windows.Forms.TextBox();
             this.lblNewPassword2 = new System.Windows.Forms.Label();
             this.lblOldPassword2 = new System.Windows.Forms.Label();
             this.panelDeviceID = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
             this.labelDeviceID = new System.Windows.Forms.Label();
-            this.textBox6 = new System.Windows.Forms.TextBox();
+            this.textBoxDeviceID = new System.Windows.Forms.TextBox();
             this.panelModifyKeyLockPassword = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
             this.labelModifyKeyLockPassword = new System.Windows.Forms.Label();
-            this.textBox3 = new System.Windows.Forms.TextBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.textBoxConfirmKeyLockPassword = new System.Windows.Forms.TextBox();
+            this.textBoxOldKeyLockPassword = new System.Windows.Forms.TextBox();
+            this.textBoxNewKeyLockPassword = new System.Windows.Forms.TextBox();
             this.lblOldPassword1 = new System.Windows.Forms.Label();
             this.lblNewPassword1 = new System.Windows.Forms.Label();
             this.lblConfirmNewPassword1 = new System.Windows.Forms.Label();
@@ -55,8 +55,8 @@ namespace renbeRen
             this.btnSaveMode = new renbeRen.solvaTor.Controls.SaveButton();
             this.labelDeviceModeManagement = new System.Windows.Forms.Label();
             this.labelCurrDeviceMode = new System.Windows.Forms.Label();
-            this.textBox5 = new System.Windows.Forms.TextBox();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.textBoxModeName = new System.Windows.Forms.TextBox();
+            this.comboBoxDeviceMode = new System.Windows.Forms.ComboBox();
             this.lblModeName = new System.Windows.Forms.Label();
             this.lblMode = new System.Windows.Forms.Label();
             this.panelDataBackupManagement = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
@@ -74,16 +74,16 @@ namespace renbeRen
             this.rdoAdmin = new renbeRen.solvaTor.Controls.lmRdoButton();
             this.rdoUser = new renbeRen.solvaTor.Controls.lmRdoButton();
             this.lblSystemPassword = new System.Windows.Forms.Label();
-            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.textBoxSystemPassword = new System.Windows.Forms.TextBox();
             this.panelAutoKeyLock = new renbeRen.solvaTor.Controls.lmPanelWithLabel();
             this.labelAutoKeyLock = new System.Windows.Forms.Label();
             this.rdoDisableAutoKeyLock = new renbeRen.solvaTor.Controls.lmRdoButton();
             this.rdoEnableAutoKeyLock = new renbeRen.solvaTor.Controls.lmRdoButton();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelKeyLockPassword = new System.Windows.Forms.Panel();
             this.btnConfirm = new renbeRen.solvaTor.Controls.lmBtn();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panelKeyLockPasswordLabel = new System.Windows.Forms.Panel();
             this.lblKeyboardPassword = new System.Windows.Forms.Label();
-            this.textBox7 = new System.Windows.Forms.TextBox();
+            this.textBoxKeyLockPassword = new System.Windows.Forms.TextBox();
             this.lmVolMgt1 = new renbeRen.solvaTor.lmVolMgt();
             this.panelModifySystemPassword.SuspendLayout();
             this.panelDeviceID.SuspendLayout();
@@ -95,8 +95,8 @@ namespace renbeRen
             ((System.ComponentModel.ISupportInitialize)(this.dgvFile)).BeginInit();
             this.panelUser.SuspendLayout();
             this.panelAutoKeyLock.SuspendLayout();
-            this.panel1.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.panelKeyLockPassword.SuspendLayout();
+            this.panelKeyLockPasswordLabel.SuspendLayout();
             this.SuspendLayout();
             // 
             // timer
@@ -109,10 +109,10 @@ namespace renbeRen
             this.panelModifySystemPassword.borderVisibleBottom = true;
             this.panelModifySystemPassword.borderVisibleRight = true;
             this.panelModifySystemPassword.Controls.Add(this.labelModifySystemPassword);
-            this.panelModifySystemPassword.Controls.Add(this.textBox10);
-            this.panelModifySystemPassword.Controls.Add(this.textBox8);
+            this.panelModifySystemPassword.Controls.Add(this.textBoxConfirmSystemPassword);
+            this.panelModifySystemPassword.Controls.Add(this.textBoxOldSystemPassword);
             this.panelModifySystemPassword.Controls.Add(this.lblConfirmNewPassword2);
-            this.panelModifySystemPassword.Controls.Add(this.textBox9);
+            this.panelModifySystemPassword.Controls.Add(this.textBoxNewSystemPassword);
             this.panelModifySystemPassword.Controls.Add(this.lblNewPassword2);
             this.panelModifySystemPassword.Controls.Add(this.lblOldPassword2);
             this.panelModifySystemPassword.isShowLabel = false;
@@ -133,32 +133,32 @@ namespace renbeRen
             this.labelModifySystemPassword.TabIndex = 8;
             this.labelModifySystemPassword.Text = "Modify System Password";
             // 
-            // textBox10
+            // textBoxConfirmSystemPassword
             // 
-            this.textBox10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox10.Enabled = false;
-            this.textBox10.Location = new System.Drawing.Point(132, 102);
-            this.textBox10.MaxLength = 6;
-            this.textBox10.Name = "textBox10";
-            this.textBox10.PasswordChar = '●';
-            this.textBox10.Size = new System.Drawing.Size(102, 21);
-            this.textBox10.TabIndex = 3;
-            this.textBox10.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox10.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox10.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxConfirmSystemPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxConfirmSystemPassword.Enabled = false;
+            this.textBoxConfirmSystemPassword.Location = new System.Drawing.Point(132, 102);
+            this.textBoxConfirmSystemPassword.MaxLength = 6;
+            this.textBoxConfirmSystemPassword.Name = "textBoxConfirmSystemPassword";
+            this.textBoxConfirmSystemPassword.PasswordChar = '●';
+            this.textBoxConfirmSystemPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxConfirmSystemPassword.TabIndex = 3;
+            this.textBoxConfirmSystemPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxConfirmSystemPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxConfirmSystemPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
-            // textBox8
+            // textBoxOldSystemPassword
             // 
-            this.textBox8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox8.Location = new System.Drawing.Point(132, 52);
-            this.textBox8.MaxLength = 6;
-            this.textBox8.Name = "textBox8";
-            this.textBox8.PasswordChar = '●';
-            this.textBox8.Size = new System.Drawing.Size(102, 21);
-            this.textBox8.TabIndex = 1;
-            this.textBox8.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox8.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox8.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxOldSystemPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxOldSystemPassword.Location = new System.Drawing.Point(132, 52);
+            this.textBoxOldSystemPassword.MaxLength = 6;
+            this.textBoxOldSystemPassword.Name = "textBoxOldSystemPassword";
+            this.textBoxOldSystemPassword.PasswordChar = '●';
+            this.textBoxOldSystemPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxOldSystemPassword.TabIndex = 1;
+            this.textBoxOldSystemPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxOldSystemPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxOldSystemPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // lblConfirmNewPassword2
             // 
@@ -170,19 +170,19 @@ namespace renbeRen
             this.lblConfirmNewPassword2.TabIndex = 0;
             this.lblConfirmNewPassword2.Text = "Confirm Password";
             // 
-            // textBox9
+            // textBoxNewSystemPassword
             // 
-            this.textBox9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox9.Enabled = false;
-            this.textBox9.Location = new System.Drawing.Point(132, 77);
-            this.textBox9.MaxLength = 6;
-            this.textBox9.Name = "textBox9";
-            this.textBox9.PasswordChar = '●';
-            this.textBox9.Size = new System.Drawing.Size(102, 21);
-            this.textBox9.TabIndex = 2;
-            this.textBox9.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox9.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxNewSystemPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxNewSystemPassword.Enabled = false;
+            this.textBoxNewSystemPassword.Location = new System.Drawing.Point(132, 77);
+            this.textBoxNewSystemPassword.MaxLength = 6;
+            this.textBoxNewSystemPassword.Name = "textBoxNewSystemPassword";
+            this.textBoxNewSystemPassword.PasswordChar = '●';
+            this.textBoxNewSystemPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxNewSystemPassword.TabIndex = 2;
+            this.textBoxNewSystemPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxNewSystemPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxNewSystemPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // lblNewPassword2
             // 
@@ -210,7 +210,7 @@ namespace renbeRen
             this.panelDeviceID.borderVisibleRight = true;
             this.panelDeviceID.borderVisibleTop = true;
             this.panelDeviceID.Controls.Add(this.labelDeviceID);
-            this.panelDeviceID.Controls.Add(this.textBox6);
+            this.panelDeviceID.Controls.Add(this.textBoxDeviceID);
             this.panelDeviceID.isShowLabel = false;
             this.panelDeviceID.LabelLayout = renbeRen.solvaTor.Controls.lmLabelLayout.TopCenter;
             this.panelDeviceID.Location = new System.Drawing.Point(1045, 519);
@@ -228,24 +228,24 @@ namespace renbeRen
             this.labelDeviceID.TabIndex = 8;
             this.labelDeviceID.Text = "Device Management Code";
             // 
-            // textBox6
+            // textBoxDeviceID
             // 
-            this.textBox6.BackColor = System.Drawing.Color.White;
-            this.textBox6.Font = new System.Drawing.Font("Arial", 12F);
-            this.textBox6.Location = new System.Drawing.Point(34, 45);
-            this.textBox6.Name = "textBox6";
-            this.textBox6.ReadOnly = true;
-            this.textBox6.Size = new System.Drawing.Size(129, 26);
-            this.textBox6.TabIndex = 7;
+            this.textBoxDeviceID.BackColor = System.Drawing.Color.White;
+            this.textBoxDeviceID.Font = new System.Drawing.Font("Arial", 12F);
+            this.textBoxDeviceID.Location = new System.Drawing.Point(34, 45);
+            this.textBoxDeviceID.Name = "textBoxDeviceID";
+            this.textBoxDeviceID.ReadOnly = true;
+            this.textBoxDeviceID.Size = new System.Drawing.Size(129, 26);
+            this.textBoxDeviceID.TabIndex = 7;
             // 
             // panelModifyKeyLockPassword
             // 
             this.panelModifyKeyLockPassword.borderVisibleBottom = true;
             this.panelModifyKeyLockPassword.borderVisibleRight = true;
             this.panelModifyKeyLockPassword.Controls.Add(this.labelModifyKeyLockPassword);
-            this.panelModifyKeyLockPassword.Controls.Add(this.textBox3);
-            this.panelModifyKeyLockPassword.Controls.Add(this.textBox1);
-            this.panelModifyKeyLockPassword.Controls.Add(this.textBox2);
+            this.panelModifyKeyLockPassword.Controls.Add(this.textBoxConfirmKeyLockPassword);
+            this.panelModifyKeyLockPassword.Controls.Add(this.textBoxOldKeyLockPassword);
+            this.panelModifyKeyLockPassword.Controls.Add(this.textBoxNewKeyLockPassword);
             this.panelModifyKeyLockPassword.Controls.Add(this.lblOldPassword1);
             this.panelModifyKeyLockPassword.Controls.Add(this.lblNewPassword1);
             this.panelModifyKeyLockPassword.Controls.Add(this.lblConfirmNewPassword1);
@@ -267,46 +267,46 @@ namespace renbeRen
             this.labelModifyKeyLockPassword.TabIndex = 8;
             this.labelModifyKeyLockPassword.Text = "Modify Auto Key Lock Password";
             // 
-            // textBox3
+            // textBoxConfirmKeyLockPassword
             // 
-            this.textBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox3.Enabled = false;
-            this.textBox3.Location = new System.Drawing.Point(132, 96);
-            this.textBox3.MaxLength = 4;
-            this.textBox3.Name = "textBox3";
-            this.textBox3.PasswordChar = '●';
-            this.textBox3.Size = new System.Drawing.Size(102, 21);
-            this.textBox3.TabIndex = 3;
-            this.textBox3.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxConfirmKeyLockPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxConfirmKeyLockPassword.Enabled = false;
+            this.textBoxConfirmKeyLockPassword.Location = new System.Drawing.Point(132, 96);
+            this.textBoxConfirmKeyLockPassword.MaxLength = 4;
+            this.textBoxConfirmKeyLockPassword.Name = "textBoxConfirmKeyLockPassword";
+            this.textBoxConfirmKeyLockPassword.PasswordChar = '●';
+            this.textBoxConfirmKeyLockPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxConfirmKeyLockPassword.TabIndex = 3;
+            this.textBoxConfirmKeyLockPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxConfirmKeyLockPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxConfirmKeyLockPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
-            // textBox1
+            // textBoxOldKeyLockPassword
             // 
-            this.textBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox1.Location = new System.Drawing.Point(132, 46);
-            this.textBox1.MaxLength = 4;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.PasswordChar = '●';
-            this.textBox1.Size = new System.Drawing.Size(102, 21);
-            this.textBox1.TabIndex = 1;
-            this.textBox1.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxOldKeyLockPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxOldKeyLockPassword.Location = new System.Drawing.Point(132, 46);
+            this.textBoxOldKeyLockPassword.MaxLength = 4;
+            this.textBoxOldKeyLockPassword.Name = "textBoxOldKeyLockPassword";
+            this.textBoxOldKeyLockPassword.PasswordChar = '●';
+            this.textBoxOldKeyLockPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxOldKeyLockPassword.TabIndex = 1;
+            this.textBoxOldKeyLockPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxOldKeyLockPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxOldKeyLockPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
-            // textBox2
+            // textBoxNewKeyLockPassword
             // 
-            this.textBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox2.Enabled = false;
-            this.textBox2.Location = new System.Drawing.Point(132, 71);
-            this.textBox2.MaxLength = 4;
-            this.textBox2.Name = "textBox2";
-            this.textBox2.PasswordChar = '●';
-            this.textBox2.Size = new System.Drawing.Size(102, 21);
-            this.textBox2.TabIndex = 2;
-            this.textBox2.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxNewKeyLockPassword.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxNewKeyLockPassword.Enabled = false;
+            this.textBoxNewKeyLockPassword.Location = new System.Drawing.Point(132, 71);
+            this.textBoxNewKeyLockPassword.MaxLength = 4;
+            this.textBoxNewKeyLockPassword.Name = "textBoxNewKeyLockPassword";
+            this.textBoxNewKeyLockPassword.PasswordChar = '●';
+            this.textBoxNewKeyLockPassword.Size = new System.Drawing.Size(102, 21);
+            this.textBoxNewKeyLockPassword.TabIndex = 2;
+            this.textBoxNewKeyLockPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxNewKeyLockPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxNewKeyLockPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // lblOldPassword1
             // 
@@ -472,8 +472,8 @@ namespace renbeRen
             this.panelDeviceModeManagement.Controls.Add(this.btnSaveMode);
             this.panelDeviceModeManagement.Controls.Add(this.labelDeviceModeManagement);
             this.panelDeviceModeManagement.Controls.Add(this.labelCurrDeviceMode);
-            this.panelDeviceModeManagement.Controls.Add(this.textBox5);
-            this.panelDeviceModeManagement.Controls.Add(this.comboBox1);
+            this.panelDeviceModeManagement.Controls.Add(this.textBoxModeName);
+            this.panelDeviceModeManagement.Controls.Add(this.comboBoxDeviceMode);
             this.panelDeviceModeManagement.Controls.Add(this.lblModeName);
             this.panelDeviceModeManagement.Controls.Add(this.lblMode);
             this.panelDeviceModeManagement.isShowLabel = false;
@@ -536,24 +536,24 @@ namespace renbeRen
             this.labelCurrDeviceMode.TabIndex = 4;
             this.labelCurrDeviceMode.Text = "(Current:1)";
             // 
-            // textBox5
+            // textBoxModeName
             // 
-            this.textBox5.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBox5.Location = new System.Drawing.Point(372, 43);
-            this.textBox5.MaxLength = 20;
-            this.textBox5.Name = "textBox5";
-            this.textBox5.Size = new System.Drawing.Size(116, 21);
-            this.textBox5.TabIndex = 3;
-            this.textBox5.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxModeName.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.textBoxModeName.Location = new System.Drawing.Point(372, 43);
+            this.textBoxModeName.MaxLength = 20;
+            this.textBoxModeName.Name = "textBoxModeName";
+            this.textBoxModeName.Size = new System.Drawing.Size(116, 21);
+            this.textBoxModeName.TabIndex = 3;
+            this.textBoxModeName.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
-            // comboBox1
+            // comboBoxDeviceMode
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(116, 43);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(126, 20);
-            this.comboBox1.TabIndex = 3;
+            this.comboBoxDeviceMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxDeviceMode.FormattingEnabled = true;
+            this.comboBoxDeviceMode.Location = new System.Drawing.Point(116, 43);
+            this.comboBoxDeviceMode.Name = "comboBoxDeviceMode";
+            this.comboBoxDeviceMode.Size = new System.Drawing.Size(126, 20);
+            this.comboBoxDeviceMode.TabIndex = 3;
             // 
             // lblModeName
             // 
@@ -708,7 +708,7 @@ namespace renbeRen
             this.panelUser.Controls.Add(this.rdoAdmin);
             this.panelUser.Controls.Add(this.rdoUser);
             this.panelUser.Controls.Add(this.lblSystemPassword);
-            this.panelUser.Controls.Add(this.textBox4);
+            this.panelUser.Controls.Add(this.textBoxSystemPassword);
             this.panelUser.isShowLabel = false;
             this.panelUser.LabelLayout = renbeRen.solvaTor.Controls.lmLabelLayout.TopCenter;
             this.panelUser.Location = new System.Drawing.Point(0, 447);
@@ -780,17 +780,17 @@ namespace renbeRen
             this.lblSystemPassword.TabIndex = 1;
             this.lblSystemPassword.Text = "Sys Password";
             // 
-            // textBox4
+            // textBoxSystemPassword
             // 
-            this.textBox4.Location = new System.Drawing.Point(107, 51);
-            this.textBox4.MaxLength = 6;
-            this.textBox4.Name = "textBox4";
-            this.textBox4.PasswordChar = '●';
-            this.textBox4.Size = new System.Drawing.Size(84, 21);
-            this.textBox4.TabIndex = 1;
-            this.textBox4.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxSystemPassword.Location = new System.Drawing.Point(107, 51);
+            this.textBoxSystemPassword.MaxLength = 6;
+            this.textBoxSystemPassword.Name = "textBoxSystemPassword";
+            this.textBoxSystemPassword.PasswordChar = '●';
+            this.textBoxSystemPassword.Size = new System.Drawing.Size(84, 21);
+            this.textBoxSystemPassword.TabIndex = 1;
+            this.textBoxSystemPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxSystemPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxSystemPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // panelAutoKeyLock
             // 
@@ -798,7 +798,7 @@ namespace renbeRen
             this.panelAutoKeyLock.Controls.Add(this.labelAutoKeyLock);
             this.panelAutoKeyLock.Controls.Add(this.rdoDisableAutoKeyLock);
             this.panelAutoKeyLock.Controls.Add(this.rdoEnableAutoKeyLock);
-            this.panelAutoKeyLock.Controls.Add(this.panel1);
+            this.panelAutoKeyLock.Controls.Add(this.panelKeyLockPassword);
             this.panelAutoKeyLock.isShowLabel = false;
             this.panelAutoKeyLock.LabelLayout = renbeRen.solvaTor.Controls.lmLabelLayout.TopCenter;
             this.panelAutoKeyLock.Location = new System.Drawing.Point(0, 287);
@@ -844,16 +844,16 @@ namespace renbeRen
             this.rdoEnableAutoKeyLock.Text = "Enable";
             this.rdoEnableAutoKeyLock.UseVisualStyleBackColor = true;
             // 
-            // panel1
+            // panelKeyLockPassword
             // 
-            this.panel1.Controls.Add(this.btnConfirm);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel1.Controls.Add(this.textBox7);
-            this.panel1.Location = new System.Drawing.Point(20, 73);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(196, 71);
-            this.panel1.TabIndex = 3;
-            this.panel1.Visible = false;
+            this.panelKeyLockPassword.Controls.Add(this.btnConfirm);
+            this.panelKeyLockPassword.Controls.Add(this.panelKeyLockPasswordLabel);
+            this.panelKeyLockPassword.Controls.Add(this.textBoxKeyLockPassword);
+            this.panelKeyLockPassword.Location = new System.Drawing.Point(20, 73);
+            this.panelKeyLockPassword.Name = "panelKeyLockPassword";
+            this.panelKeyLockPassword.Size = new System.Drawing.Size(196, 71);
+            this.panelKeyLockPassword.TabIndex = 3;
+            this.panelKeyLockPassword.Visible = false;
             // 
             // btnConfirm
             // 
@@ -872,14 +872,14 @@ namespace renbeRen
             this.btnConfirm.UseVisualStyleBackColor = false;
             this.btnConfirm.Click += new System.EventHandler(this.button_Click);
             // 
-            // panel2
+            // panelKeyLockPasswordLabel
             // 
-            this.panel2.BackColor = System.Drawing.Color.Yellow;
-            this.panel2.Controls.Add(this.lblKeyboardPassword);
-            this.panel2.Location = new System.Drawing.Point(12, 6);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(156, 26);
-            this.panel2.TabIndex = 3;
+            this.panelKeyLockPasswordLabel.BackColor = System.Drawing.Color.Yellow;
+            this.panelKeyLockPasswordLabel.Controls.Add(this.lblKeyboardPassword);
+            this.panelKeyLockPasswordLabel.Location = new System.Drawing.Point(12, 6);
+            this.panelKeyLockPasswordLabel.Name = "panelKeyLockPasswordLabel";
+            this.panelKeyLockPasswordLabel.Size = new System.Drawing.Size(156, 26);
+            this.panelKeyLockPasswordLabel.TabIndex = 3;
             // 
             // lblKeyboardPassword
             // 
@@ -891,17 +891,17 @@ namespace renbeRen
             this.lblKeyboardPassword.TabIndex = 1;
             this.lblKeyboardPassword.Text = "Input Key Lock Password:";
             // 
-            // textBox7
+            // textBoxKeyLockPassword
             // 
-            this.textBox7.Location = new System.Drawing.Point(12, 38);
-            this.textBox7.MaxLength = 4;
-            this.textBox7.Name = "textBox7";
-            this.textBox7.PasswordChar = '●';
-            this.textBox7.Size = new System.Drawing.Size(83, 21);
-            this.textBox7.TabIndex = 0;
-            this.textBox7.TextChanged += new System.EventHandler(this.textBox_TextChanged);
-            this.textBox7.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
-            this.textBox7.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
+            this.textBoxKeyLockPassword.Location = new System.Drawing.Point(12, 38);
+            this.textBoxKeyLockPassword.MaxLength = 4;
+            this.textBoxKeyLockPassword.Name = "textBoxKeyLockPassword";
+            this.textBoxKeyLockPassword.PasswordChar = '●';
+            this.textBoxKeyLockPassword.Size = new System.Drawing.Size(83, 21);
+            this.textBoxKeyLockPassword.TabIndex = 0;
+            this.textBoxKeyLockPassword.TextChanged += new System.EventHandler(this.textBox_TextChanged);
+            this.textBoxKeyLockPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.textBoxKeyLockPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // lmVolMgt1
             // 
@@ -950,10 +950,10 @@ namespace renbeRen
             this.panelUser.PerformLayout();
             this.panelAutoKeyLock.ResumeLayout(false);
             this.panelAutoKeyLock.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.panelKeyLockPassword.ResumeLayout(false);
+            this.panelKeyLockPassword.PerformLayout();
+            this.panelKeyLockPasswordLabel.ResumeLayout(false);
+            this.panelKeyLockPasswordLabel.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -961,23 +961,23 @@ namespace renbeRen
         #endregion
 
         private renbeRen.solvaTor.lmVolMgt lmVolMgt1;
-        private System.Windows.Forms.TextBox textBox3;
-        private System.Windows.Forms.TextBox textBox2;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBoxConfirmKeyLockPassword;
+        private System.Windows.Forms.TextBox textBoxNewKeyLockPassword;
+        private System.Windows.Forms.TextBox textBoxOldKeyLockPassword;
         private System.Windows.Forms.Label lblConfirmNewPassword1;
         private System.Windows.Forms.Label lblNewPassword1;
         private System.Windows.Forms.Label lblOldPassword1;
         private System.Windows.Forms.Label lblSystemPassword;
-        private System.Windows.Forms.TextBox textBox4;
+        private System.Windows.Forms.TextBox textBoxSystemPassword;
         private System.Windows.Forms.Label lblModeName;
         private System.Windows.Forms.Label lblMode;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.TextBox textBox5;
+        private System.Windows.Forms.ComboBox comboBoxDeviceMode;
+        private System.Windows.Forms.TextBox textBoxModeName;
         private System.Windows.Forms.Label lblKeyboardPassword;
-        private System.Windows.Forms.TextBox textBox7;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TextBox textBoxKeyLockPassword;
+        private System.Windows.Forms.Panel panelKeyLockPassword;
         private System.Windows.Forms.Timer timer;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panelKeyLockPasswordLabel;
         private System.Windows.Forms.Label labelPort;
         private System.Windows.Forms.Label labelIPAddress;
         private System.Windows.Forms.TextBox txtIPAddress;
@@ -997,10 +997,10 @@ namespace renbeRen
         private renbeRen.solvaTor.Controls.lmRdoButton rdoUser;
         private renbeRen.solvaTor.Controls.lmPanelWithLabel panelModifySystemPassword;
         private renbeRen.solvaTor.Controls.lmPanelWithLabel panelModifyKeyLockPassword;
-        private System.Windows.Forms.TextBox textBox10;
-        private System.Windows.Forms.TextBox textBox8;
+        private System.Windows.Forms.TextBox textBoxConfirmSystemPassword;
+        private System.Windows.Forms.TextBox textBoxOldSystemPassword;
         private System.Windows.Forms.Label lblConfirmNewPassword2;
-        private System.Windows.Forms.TextBox textBox9;
+        private System.Windows.Forms.TextBox textBoxNewSystemPassword;
         private System.Windows.Forms.Label lblNewPassword2;
         private System.Windows.Forms.Label lblOldPassword2;
         private System.Windows.Forms.Label labelCurrDeviceMode;
@@ -1009,7 +1009,7 @@ namespace renbeRen
         private System.Windows.Forms.DataGridViewTextBoxColumn FileName;
         private System.Windows.Forms.Label labelBackupFileName;
         private System.Windows.Forms.TextBox textBoxFileName;
-        private System.Windows.Forms.TextBox textBox6;
+        private System.Windows.Forms.TextBox textBoxDeviceID;
         private renbeRen.solvaTor.Controls.lmBtn btnOK;
         private renbeRen.solvaTor.Controls.lmBtn btnConfirm;
         private System.Windows.Forms.Label labelModifySystemPassword;

@@ -77,17 +77,17 @@ namespace renbeRen
         public void InitDeviceModeFromData()
         { 
             RemoveCommboxSelectedIndexChanged();
-            this.comboBox1.Items.Clear();
+            this.comboBoxDeviceMode.Items.Clear();
             for (int i = 0; i < lmSystemModule.DEVICE_MODE_NUMBER; i++)
             {
                 string modeName = system._deviceModeNames[i].Trim();
                 string name = (i + 1).ToString() + "-" + modeName;
-                this.comboBox1.Items.Add(name);
+                this.comboBoxDeviceMode.Items.Add(name);
             }
-            this.comboBox1.SelectedIndex = system.deviceModeCall;
+            this.comboBoxDeviceMode.SelectedIndex = system.deviceModeCall;
             RegisterCommboxSelectedIndexChanged();
 
-            this.textBox5.Text = system._deviceModeNames[system.deviceModeCall].Trim();
+            this.textBoxModeName.Text = system._deviceModeNames[system.deviceModeCall].Trim();
         }
 
         public void UpdateCurrentDeviceModeLabel()
@@ -141,7 +141,7 @@ namespace renbeRen
             RegisterRaidoCheckedChanged();
 
             //Device ID
-            this.textBox6.Text = norviNo.norviNo.ByteToHexStr(system._deviceId);
+            this.textBoxDeviceID.Text = norviNo.norviNo.ByteToHexStr(system._deviceId);
 
             if(isInitDeviceModeData)
             {
@@ -156,19 +156,19 @@ namespace renbeRen
 
         private void RegisterCommboxSelectedIndexChanged()
         {
-            comboBox1.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
+            comboBoxDeviceMode.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
         }
 
         private void RemoveCommboxSelectedIndexChanged()
         {
-            comboBox1.SelectedIndexChanged -= new EventHandler(comboBox_SelectedIndexChanged);
+            comboBoxDeviceMode.SelectedIndexChanged -= new EventHandler(comboBox_SelectedIndexChanged);
         }
 
         private short deviceModeIndex
         {
             get
             {
-                return (short)this.comboBox1.SelectedIndex;
+                return (short)this.comboBoxDeviceMode.SelectedIndex;
             }
         }
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace renbeRen
             if ((deviceModeIndex >= 0) && (deviceModeIndex < lmSystemModule.DEVICE_MODE_NUMBER))
             { 
                 //修改模式名称
-                this.textBox5.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
+                this.textBoxModeName.Text = system.GetDeviceModeNmae(deviceModeIndex).Trim();
             }
         }
 
@@ -206,25 +206,25 @@ namespace renbeRen
 
         private void textBox_TextChanged(object sender, EventArgs e)
         {
-            if (sender.Equals(textBox1))//输入键盘密码
+            if (sender.Equals(textBoxOldKeyLockPassword))//输入键盘密码
             {
                 //清空新密码框
-                this.textBox2.Clear();
-                this.textBox3.Clear();
-                this.textBox2.Enabled = false;
-                this.textBox3.Enabled = false;
+                this.textBoxNewKeyLockPassword.Clear();
+                this.textBoxConfirmKeyLockPassword.Clear();
+                this.textBoxNewKeyLockPassword.Enabled = false;
+                this.textBoxConfirmKeyLockPassword.Enabled = false;
             }
-            else if (sender.Equals(textBox8))//设置系统权限密码
+            else if (sender.Equals(textBoxOldSystemPassword))//设置系统权限密码
             {
                 //清空新密码框
-                this.textBox9.Clear();
-                this.textBox10.Clear();
-                this.textBox9.Enabled = false;
-                this.textBox10.Enabled = false;
+                this.textBoxNewSystemPassword.Clear();
+                this.textBoxConfirmSystemPassword.Clear();
+                this.textBoxNewSystemPassword.Enabled = false;
+                this.textBoxConfirmSystemPassword.Enabled = false;
             }
-            else if (sender.Equals(textBox5))//模式名称,限制中文输入
+            else if (sender.Equals(textBoxModeName))//模式名称,限制中文输入
             {
-                string str = textBox5.Text;
+                string str = textBoxModeName.Text;
                 string newText = string.Empty;
                 for (int n = 0; n < str.Length; n++)
                 {
@@ -233,9 +233,9 @@ namespace renbeRen
                         newText += str[n];
                     }
                 }
-                textBox5.TextChanged -= new EventHandler(textBox_TextChanged);
-                textBox5.Text = newText;
-                textBox5.TextChanged += new EventHandler(textBox_TextChanged);
+                textBoxModeName.TextChanged -= new EventHandler(textBox_TextChanged);
+                textBoxModeName.Text = newText;
+                textBoxModeName.TextChanged += new EventHandler(textBox_TextChanged);
             }
         }
 
@@ -243,117 +243,117 @@ namespace renbeRen
         {
             if (e.KeyCode != Keys.Enter) return;
 
-            if (sender.Equals(textBox1))//输入键盘密码
+            if (sender.Equals(textBoxOldKeyLockPassword))//输入键盘密码
             {
-                byte[] oldPassword = lmCommProtocol.lmPassword2Binary(this.textBox1.Text);
+                byte[] oldPassword = lmCommProtocol.lmPassword2Binary(this.textBoxOldKeyLockPassword.Text);
                 if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.keyboardLockPassword))
                 {
                     //允许输入新密码
-                    this.textBox2.Enabled = true;
-                    this.textBox3.Enabled = true;
-                    this.textBox2.Focus();
+                    this.textBoxNewKeyLockPassword.Enabled = true;
+                    this.textBoxConfirmKeyLockPassword.Enabled = true;
+                    this.textBoxNewKeyLockPassword.Focus();
                 }
                 else
                 {
                     //输入密码不正确，禁止输入新密码
-                    this.textBox2.Clear();
-                    this.textBox3.Clear();
-                    this.textBox2.Enabled = false;
-                    this.textBox3.Enabled = false;
+                    this.textBoxNewKeyLockPassword.Clear();
+                    this.textBoxConfirmKeyLockPassword.Clear();
+                    this.textBoxNewKeyLockPassword.Enabled = false;
+                    this.textBoxConfirmKeyLockPassword.Enabled = false;
                 }
             }
-            else if (sender.Equals(textBox2))//新密码
+            else if (sender.Equals(textBoxNewKeyLockPassword))//新密码
             {
-                if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                if (textBoxConfirmKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                 {
-                    if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                    if (textBoxNewKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         ModifyKeyLockPassword();
                     }
                 }
                 else
                 {
-                    if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                    if (textBoxNewKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
-                        this.textBox3.Focus();
+                        this.textBoxConfirmKeyLockPassword.Focus();
                     }
                 }
             }
-            else if (sender.Equals(textBox3))//确认新密码
+            else if (sender.Equals(textBoxConfirmKeyLockPassword))//确认新密码
             {
-                if (textBox2.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                if (textBoxNewKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                 {
-                    if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                    if (textBoxConfirmKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
                         ModifyKeyLockPassword();
                     }
                 }
                 else
                 {
-                    if (textBox3.Text.Length == lmSystemModule.KeyLockPasswordLength)
+                    if (textBoxConfirmKeyLockPassword.Text.Length == lmSystemModule.KeyLockPasswordLength)
                     {
-                        this.textBox2.Focus();
+                        this.textBoxNewKeyLockPassword.Focus();
                     }
                 }
             }
-            else if (sender.Equals(textBox4))//系统权限密码
+            else if (sender.Equals(textBoxSystemPassword))//系统权限密码
             {
                 CheckAuthorityPassword();
             }
-            else if (sender.Equals(textBox7))//键盘锁密码
+            else if (sender.Equals(textBoxKeyLockPassword))//键盘锁密码
             {
                 CheckKeyLockPassword();
             }
-            else if (sender.Equals(textBox8))//输入系统权限密码
+            else if (sender.Equals(textBoxOldSystemPassword))//输入系统权限密码
             {
-                byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox8.Text);
+                byte[] oldPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBoxOldSystemPassword.Text);
                 if (norviNo.norviNo.BinaryIsEqual(oldPassword, system.systemAuthorityPassword))
                 {
                     //允许输入新密码
-                    this.textBox9.Enabled = true;
-                    this.textBox10.Enabled = true;
-                    this.textBox9.Focus();
+                    this.textBoxNewSystemPassword.Enabled = true;
+                    this.textBoxConfirmSystemPassword.Enabled = true;
+                    this.textBoxNewSystemPassword.Focus();
                 }
                 else
                 {
                     //输入密码不正确，禁止输入新密码
-                    this.textBox9.Clear();
-                    this.textBox10.Clear();
-                    this.textBox9.Enabled = false;
-                    this.textBox10.Enabled = false;
+                    this.textBoxNewSystemPassword.Clear();
+                    this.textBoxConfirmSystemPassword.Clear();
+                    this.textBoxNewSystemPassword.Enabled = false;
+                    this.textBoxConfirmSystemPassword.Enabled = false;
                 }
             }
-            else if (sender.Equals(textBox9))//新密码
+            else if (sender.Equals(textBoxNewSystemPassword))//新密码
             {
-                if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                if (textBoxConfirmSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                 {
-                    if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                    if (textBoxNewSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         ModifySystemPassword();
                     }
                 }
                 else
                 {
-                    if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                    if (textBoxNewSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
-                        this.textBox10.Focus();
+                        this.textBoxConfirmSystemPassword.Focus();
                     }
                 }
             }
-            else if (sender.Equals(textBox10))//确认新密码
+            else if (sender.Equals(textBoxConfirmSystemPassword))//确认新密码
             {
-                if (textBox9.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                if (textBoxNewSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                 {
-                    if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                    if (textBoxConfirmSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
                         ModifySystemPassword();
                     }
                 }
                 else
                 {
-                    if (textBox10.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
+                    if (textBoxConfirmSystemPassword.Text.Length == lmSystemModule.SystemAuthorityPasswordLength)
                     {
-                        this.textBox9.Focus();
+                        this.textBoxNewSystemPassword.Focus();
                     }
                 }
             }
@@ -391,15 +391,15 @@ namespace renbeRen
         //修改自动键盘锁密码
         private bool ModifyKeyLockPassword()
         {
-            if (this.textBox2.Text.Length != lmSystemModule.KeyLockPasswordLength
-                || this.textBox3.Text.Length != lmSystemModule.KeyLockPasswordLength
-                || this.textBox2.Text != this.textBox3.Text)
+            if (this.textBoxNewKeyLockPassword.Text.Length != lmSystemModule.KeyLockPasswordLength
+                || this.textBoxConfirmKeyLockPassword.Text.Length != lmSystemModule.KeyLockPasswordLength
+                || this.textBoxNewKeyLockPassword.Text != this.textBoxConfirmKeyLockPassword.Text)
             {
                 tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
-                tooltip.Show(resource._strDict["InvalidPassword"], this.textBox3, 1500);
+                tooltip.Show(resource._strDict["InvalidPassword"], this.textBoxConfirmKeyLockPassword, 1500);
                 return false;
             }
-            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox2.Text);
+            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBoxNewKeyLockPassword.Text);
             if (newPassword.Length != lmSystemModule.KeyLockPasswordLength)
             {
                 return false;
@@ -407,22 +407,22 @@ namespace renbeRen
             if (DialogResult.Yes == MessageBox.Show(resource._strDict["IsModifyKeyLockPassword"], resource._strDict["Ask"], MessageBoxButtons.YesNo))
             {
                 system.keyboardLockPassword = newPassword;
-                this.textBox1.Clear();
-                this.textBox2.Clear();
-                this.textBox3.Clear();
-                this.textBox1.Focus();
-                this.textBox2.Enabled = false;
-                this.textBox3.Enabled = false;
+                this.textBoxOldKeyLockPassword.Clear();
+                this.textBoxNewKeyLockPassword.Clear();
+                this.textBoxConfirmKeyLockPassword.Clear();
+                this.textBoxOldKeyLockPassword.Focus();
+                this.textBoxNewKeyLockPassword.Enabled = false;
+                this.textBoxConfirmKeyLockPassword.Enabled = false;
                 return true;
             }
             else
             {
-                this.textBox1.Clear();
-                this.textBox2.Clear();
-                this.textBox3.Clear();
-                this.textBox1.Focus();
-                this.textBox2.Enabled = false;
-                this.textBox3.Enabled = false;
+                this.textBoxOldKeyLockPassword.Clear();
+                this.textBoxNewKeyLockPassword.Clear();
+                this.textBoxConfirmKeyLockPassword.Clear();
+                this.textBoxOldKeyLockPassword.Focus();
+                this.textBoxNewKeyLockPassword.Enabled = false;
+                this.textBoxConfirmKeyLockPassword.Enabled = false;
                 return false;
             }
         }
@@ -430,15 +430,15 @@ namespace renbeRen
         //修改系统权限密码
         private bool ModifySystemPassword()
         {
-            if (this.textBox9.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
-                || this.textBox10.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
-                || this.textBox9.Text != this.textBox10.Text)
+            if (this.textBoxNewSystemPassword.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
+                || this.textBoxConfirmSystemPassword.Text.Length != lmSystemModule.SystemAuthorityPasswordLength
+                || this.textBoxNewSystemPassword.Text != this.textBoxConfirmSystemPassword.Text)
             {
                 tooltip.ToolTipTitle = resource._strDict["InvalidInput"];
-                tooltip.Show(resource._strDict["InvalidPassword"], this.textBox10, 1500);
+                tooltip.Show(resource._strDict["InvalidPassword"], this.textBoxConfirmSystemPassword, 1500);
                 return false;
             }
-            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox9.Text);
+            byte[] newPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBoxNewSystemPassword.Text);
             if (newPassword.Length != lmSystemModule.SystemAuthorityPasswordLength)
             {
                 return false;
@@ -446,22 +446,22 @@ namespace renbeRen
             if (DialogResult.Yes == MessageBox.Show(resource._strDict["IsModifySystemPassword"], resource._strDict["Ask"], MessageBoxButtons.YesNo))
             {
                 system.systemAuthorityPassword = newPassword;
-                this.textBox8.Clear();
-                this.textBox9.Clear();
-                this.textBox10.Clear();
-                this.textBox8.Focus();
-                this.textBox9.Enabled = false;
-                this.textBox10.Enabled = false;
+                this.textBoxOldSystemPassword.Clear();
+                this.textBoxNewSystemPassword.Clear();
+                this.textBoxConfirmSystemPassword.Clear();
+                this.textBoxOldSystemPassword.Focus();
+                this.textBoxNewSystemPassword.Enabled = false;
+                this.textBoxConfirmSystemPassword.Enabled = false;
                 return true;
             }
             else
             {
-                this.textBox8.Clear();
-                this.textBox9.Clear();
-                this.textBox10.Clear();
-                this.textBox8.Focus();
-                this.textBox9.Enabled = false;
-                this.textBox10.Enabled = false;
+                this.textBoxOldSystemPassword.Clear();
+                this.textBoxNewSystemPassword.Clear();
+                this.textBoxConfirmSystemPassword.Clear();
+                this.textBoxOldSystemPassword.Focus();
+                this.textBoxNewSystemPassword.Enabled = false;
+                this.textBoxConfirmSystemPassword.Enabled = false;
                 return false;
             }
         }
@@ -499,16 +499,16 @@ namespace renbeRen
         /// </summary>
         private bool CheckKeyLockPassword()
         {
-            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox7.Text);
-            if (textBox7.Text.Length == 0)
+            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBoxKeyLockPassword.Text);
+            if (textBoxKeyLockPassword.Text.Length == 0)
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordCannotBeEmpty"],
-                            textBox7,
+                            textBoxKeyLockPassword,
                             1500);
                 return false;
             }
-            this.textBox7.Clear();
+            this.textBoxKeyLockPassword.Clear();
 
             if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.keyboardLockPassword))
             {
@@ -522,9 +522,9 @@ namespace renbeRen
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordIsIncorrect"],
-                             textBox7,
+                             textBoxKeyLockPassword,
                              1500);
-                this.textBox7.Clear();
+                this.textBoxKeyLockPassword.Clear();
                 return false;
             }
         }
@@ -534,16 +534,16 @@ namespace renbeRen
         /// </summary>
         private bool CheckAuthorityPassword()
         {
-            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBox4.Text);
-            if (textBox4.Text.Length == 0)
+            byte[] inputPassword = lmComm.lmCommProtocol.lmPassword2Binary(this.textBoxSystemPassword.Text);
+            if (textBoxSystemPassword.Text.Length == 0)
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordCannotBeEmpty"]
-                            , textBox4
+                            , textBoxSystemPassword
                             , 1500);
                 return false;
             }
-            this.textBox4.Clear();
+            this.textBoxSystemPassword.Clear();
             if (norviNo.norviNo.BinaryIsEqual(inputPassword, system.systemAuthorityPassword))
             {
                 this.rdoAdmin.Enabled = true;
@@ -553,7 +553,7 @@ namespace renbeRen
             {
                 tooltip.ToolTipTitle = resource._strDict["Error"];
                 tooltip.Show(resource._strDict["PasswordIsIncorrect"]
-                             , textBox4
+                             , textBoxSystemPassword
                              , 1500);
                 return false;
             }
@@ -605,8 +605,8 @@ namespace renbeRen
             this.rdoEnableAutoKeyLock.Enabled = !isInputMode;
             this.rdoDisableAutoKeyLock.Enabled = !isInputMode;
             this.panelModifyKeyLockPassword.Enabled = !isInputMode;
-            this.panel1.Visible = isInputMode;
-            this.textBox7.Focus();
+            this.panelKeyLockPassword.Visible = isInputMode;
+            this.textBoxKeyLockPassword.Focus();
             this.timer.Enabled = isInputMode;
             panelUser.Enabled = !isInputMode;
             this.panelIPAddress.Enabled = !isInputMode;
@@ -630,7 +630,7 @@ namespace renbeRen
         /// </summary>
         private void CallMode()
         {
-            short index = (short)comboBox1.SelectedIndex;
+            short index = (short)comboBoxDeviceMode.SelectedIndex;
             string deviceModeName = system.GetDeviceModeNmae(index);
             string strMessage = string.Format("{0} {1}{2}:{3} ?", resource._strDict["IsSwitchMode"], resource._strDict["DeviceMode"], index + 1, deviceModeName.Trim());
             DialogResult result = MessageBox.Show(strMessage,
@@ -670,7 +670,7 @@ namespace renbeRen
                 System.Windows.Forms.MessageBox.Show(error, resource._strDict["Tip"], MessageBoxButtons.OK);
                 return;
             }
-            string modeName = this.textBox5.Text;
+            string modeName = this.textBoxModeName.Text;
             string name = (this.deviceModeIndex + 1).ToString() + "-" + modeName;
             string strMessage = string.Format("{0}:{1}?", resource._strDict["IsSaveMode"], name.Trim());
             DialogResult result = MessageBox.Show(strMessage,
@@ -680,9 +680,9 @@ namespace renbeRen
             {
                 return;
             }
-            int i = comboBox1.SelectedIndex;
-            comboBox1.Items[i] = (i + 1).ToString() + "-" + modeName;
-            this.textBox5.Text = modeName;
+            int i = comboBoxDeviceMode.SelectedIndex;
+            comboBoxDeviceMode.Items[i] = (i + 1).ToString() + "-" + modeName;
+            this.textBoxModeName.Text = modeName;
             //保存模式名称并更新Mode Combobox
             system.SetDeviceModeNmae((short)i, modeName);
         }
