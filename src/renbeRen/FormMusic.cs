@@ -70,7 +70,7 @@ namespace renbeRen
 
             base.InitEQParams();
 
-            this.ActiveEQParam((int)musicModule.currEQIndex);
+            this.ActiveEQParam(musicModule.currEQIndex);
 
             if (this.isActive)
             {
@@ -91,7 +91,7 @@ namespace renbeRen
         {
             lmSystemModule sysModule = lmModules.GetInstance().system;
 
-            this.panelMusicInputGain.Enabled = sysModule.user == lmUser.User ? false : true;
+            this.panelMusicInputGain.Enabled = sysModule.user != lmUser.User;
         }
         
         #region Music UI_Handler Control
@@ -193,7 +193,7 @@ namespace renbeRen
         {
             this.RemoveHandler();
 
-            if ((int)this.systemModule.musicInputPort == 0)
+            if (this.systemModule.musicInputPort == lmMusicInputPort.Port1)
             {
                 this.rdoPort1.Checked = true;
             }
@@ -297,7 +297,7 @@ namespace renbeRen
 
             this.UpdateEQPanel();
 
-            this.ActiveEQParam((int)musicModule.currEQIndex);
+            this.ActiveEQParam(musicModule.currEQIndex);
 
             this.EQPanel.ActiveEQ(this.musicModule.currEQIndex);
         }
@@ -343,11 +343,11 @@ namespace renbeRen
 
         public void LoadLanguage()
         {
-            string exception = "";
+            string errMsg = "";
 
-            if (!lmMultiLanguage.LoadLanguage(this, out exception))
+            if (!lmMultiLanguage.LoadLanguage(this, out errMsg))
             {
-                MessageBox.Show(exception + System.Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
+                MessageBox.Show(errMsg + System.Environment.NewLine + lmResource.GetInstance()._strDict["LoadLanguageFailed"],
                    lmResource.GetInstance()._strDict["LoadLanguage"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
